@@ -1,0 +1,617 @@
+namespace NavegadorFiscalWinForms.Forms.Navegador
+{
+    partial class CredentialsBrowserForm
+    {
+        #region Component Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponentPart4()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CredentialsBrowserForm));
+            this.layoutControlItem25.AppearanceItemCaption.Options.UseFont = true;
+            this.layoutControlItem25.AppearanceItemCaption.Options.UseForeColor = true;
+            this.layoutControlItem25.Control = this.txtPassword;
+            this.layoutControlItem25.Location = new System.Drawing.Point(0, 82);
+            this.layoutControlItem25.Name = "layoutControlItem25";
+            this.layoutControlItem25.Size = new System.Drawing.Size(244, 24);
+            this.layoutControlItem25.Text = "Contraseña:";
+            this.layoutControlItem25.TextAlignMode = DevExpress.XtraLayout.TextAlignModeItem.CustomSize;
+            this.layoutControlItem25.TextSize = new System.Drawing.Size(68, 13);
+            this.layoutControlItem25.TextToControlDistance = 5;
+            this.layoutControlItem26.Control = this.checkEdit;
+            this.layoutControlItem26.Location = new System.Drawing.Point(244, 82);
+            this.layoutControlItem26.Name = "layoutControlItem26";
+            this.layoutControlItem26.Size = new System.Drawing.Size(519, 24);
+            this.layoutControlItem26.TextSize = new System.Drawing.Size(0, 0);
+            this.layoutControlItem26.TextVisible = false;
+            this.layoutControlItem27.Control = this.AceptarsimpleButton;
+            this.layoutControlItem27.Location = new System.Drawing.Point(190, 106);
+            this.layoutControlItem27.Name = "layoutControlItem27";
+            this.layoutControlItem27.Size = new System.Drawing.Size(105, 26);
+            this.layoutControlItem27.TextSize = new System.Drawing.Size(0, 0);
+            this.layoutControlItem27.TextVisible = false;
+            this.layoutControlItem28.Control = this.CancelarsimpleButton;
+            this.layoutControlItem28.Location = new System.Drawing.Point(295, 106);
+            this.layoutControlItem28.Name = "layoutControlItem28";
+            this.layoutControlItem28.Size = new System.Drawing.Size(100, 26);
+            this.layoutControlItem28.TextSize = new System.Drawing.Size(0, 0);
+            this.layoutControlItem28.TextVisible = false;
+            this.emptySpaceItem10.AllowHotTrack = false;
+            this.emptySpaceItem10.Location = new System.Drawing.Point(0, 106);
+            this.emptySpaceItem10.Name = "emptySpaceItem10";
+            this.emptySpaceItem10.Size = new System.Drawing.Size(190, 26);
+            this.emptySpaceItem10.TextSize = new System.Drawing.Size(0, 0);
+            this.emptySpaceItem1.AllowHotTrack = false;
+            this.emptySpaceItem1.Location = new System.Drawing.Point(395, 116);
+            this.emptySpaceItem1.Name = "emptySpaceItem1";
+            this.emptySpaceItem1.Size = new System.Drawing.Size(368, 16);
+            this.emptySpaceItem1.TextSize = new System.Drawing.Size(0, 0);
+            this.emptySpaceItem19.AllowHotTrack = false;
+            this.emptySpaceItem19.Location = new System.Drawing.Point(419, 17);
+            this.emptySpaceItem19.Name = "emptySpaceItem19";
+            this.emptySpaceItem19.Size = new System.Drawing.Size(344, 24);
+            this.emptySpaceItem19.TextSize = new System.Drawing.Size(0, 0);
+            this.emptySpaceItem20.AllowHotTrack = false;
+            this.emptySpaceItem20.Location = new System.Drawing.Point(395, 106);
+            this.emptySpaceItem20.Name = "emptySpaceItem20";
+            this.emptySpaceItem20.Size = new System.Drawing.Size(368, 10);
+            this.emptySpaceItem20.TextSize = new System.Drawing.Size(0, 0);
+            this.SIPREDI.Controls.Add(this.groupControl1);
+            this.SIPREDI.Name = "SIPREDI";
+            this.SIPREDI.Size = new System.Drawing.Size(807, 525);
+            this.SIPREDI.Text = "SIPREDI";
+            this.groupControl1.Controls.Add(this.layoutControl8);
+            this.groupControl1.Location = new System.Drawing.Point(3, 3);
+            this.groupControl1.Name = "groupControl1";
+            this.groupControl1.ShowCaption = false;
+            this.groupControl1.Size = new System.Drawing.Size(811, 519);
+            this.groupControl1.TabIndex = 0;
+            this.groupControl1.Text = "groupControl1";
+            this.layoutControl8.Controls.Add(this.layoutControl10);
+            this.layoutControl8.Controls.Add(this.groupControl4);
+            this.layoutControl8.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.layoutControl8.Location = new System.Drawing.Point(2, 2);
+            this.layoutControl8.Name = "layoutControl8";
+            this.layoutControl8.OptionsCustomizationForm.DesignTimeCustomizationFormPositionAndSize = new System.Drawing.Rectangle(949, 271, 650, 400);
+            this.layoutControl8.Root = this.layoutControlGroup7;
+            this.layoutControl8.Size = new System.Drawing.Size(807, 515);
+            this.layoutControl8.TabIndex = 0;
+            this.layoutControl8.Text = "layoutControl8";
+            this.layoutControl10.Controls.Add(this.AddcredsipredisimpleButton);
+            this.layoutControl10.Controls.Add(this.DelCredsipreSimpleButton);
+            this.layoutControl10.Controls.Add(this.CredSipregridControl);
+            this.layoutControl10.Location = new System.Drawing.Point(12, 127);
+            this.layoutControl10.Name = "layoutControl10";
+            this.layoutControl10.OptionsCustomizationForm.DesignTimeCustomizationFormPositionAndSize = new System.Drawing.Rectangle(865, 300, 650, 400);
+            this.layoutControl10.Root = this.layoutControlGroup9;
+            this.layoutControl10.Size = new System.Drawing.Size(783, 376);
+            this.layoutControl10.TabIndex = 6;
+            this.layoutControl10.Text = "layoutControl10";
+            this.AddcredsipredisimpleButton.ImageOptions.Location = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
+            this.AddcredsipredisimpleButton.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("AddcredsipredisimpleButton.ImageOptions.SvgImage")));
+            this.AddcredsipredisimpleButton.Location = new System.Drawing.Point(731, 12);
+            this.AddcredsipredisimpleButton.Name = "AddcredsipredisimpleButton";
+            this.AddcredsipredisimpleButton.Size = new System.Drawing.Size(40, 38);
+            this.AddcredsipredisimpleButton.StyleController = this.layoutControl10;
+            this.AddcredsipredisimpleButton.TabIndex = 8;
+            this.AddcredsipredisimpleButton.Click += new System.EventHandler(this.AddcredsipredisimpleButton_Click);
+            this.DelCredsipreSimpleButton.ImageOptions.Location = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
+            this.DelCredsipreSimpleButton.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("DelCredsipreSimpleButton.ImageOptions.SvgImage")));
+            this.DelCredsipreSimpleButton.Location = new System.Drawing.Point(731, 54);
+            this.DelCredsipreSimpleButton.Name = "DelCredsipreSimpleButton";
+            this.DelCredsipreSimpleButton.Size = new System.Drawing.Size(40, 38);
+            this.DelCredsipreSimpleButton.StyleController = this.layoutControl10;
+            this.DelCredsipreSimpleButton.TabIndex = 7;
+            this.DelCredsipreSimpleButton.Click += new System.EventHandler(this.DelCredsipreSimpleButton_Click);
+            this.CredSipregridControl.Location = new System.Drawing.Point(12, 12);
+            this.CredSipregridControl.MainView = this.CredSipregridView;
+            this.CredSipregridControl.MenuManager = this.RibbonControl;
+            this.CredSipregridControl.Name = "CredSipregridControl";
+            this.CredSipregridControl.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
+            this.repositoryItemTextEdit});
+            this.CredSipregridControl.Size = new System.Drawing.Size(715, 352);
+            this.CredSipregridControl.TabIndex = 5;
+            this.CredSipregridControl.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.CredSipregridView});
+            this.CredSipregridView.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.UserSipreGridColumn,
+            this.PassSipredigridColumn});
+            this.CredSipregridView.FocusRectStyle = DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle.RowFocus;
+            this.CredSipregridView.GridControl = this.CredSipregridControl;
+            this.CredSipregridView.Name = "CredSipregridView";
+            this.CredSipregridView.OptionsBehavior.Editable = false;
+            this.UserSipreGridColumn.Caption = "Usuario";
+            this.UserSipreGridColumn.FieldName = "User";
+            this.UserSipreGridColumn.Name = "UserSipreGridColumn";
+            this.UserSipreGridColumn.Visible = true;
+            this.UserSipreGridColumn.VisibleIndex = 0;
+            this.PassSipredigridColumn.Caption = "Contraseña";
+            this.PassSipredigridColumn.ColumnEdit = this.repositoryItemTextEdit;
+            this.PassSipredigridColumn.DisplayFormat.FormatString = "*";
+            this.PassSipredigridColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Custom;
+            this.PassSipredigridColumn.FieldName = "Password";
+            this.PassSipredigridColumn.Name = "PassSipredigridColumn";
+            this.PassSipredigridColumn.Visible = true;
+            this.PassSipredigridColumn.VisibleIndex = 1;
+            this.repositoryItemTextEdit.AutoHeight = false;
+            this.repositoryItemTextEdit.Name = "repositoryItemTextEdit";
+            this.repositoryItemTextEdit.PasswordChar = '*';
+            this.layoutControlGroup9.EnableIndentsWithoutBorders = DevExpress.Utils.DefaultBoolean.True;
+            this.layoutControlGroup9.GroupBordersVisible = false;
+            this.layoutControlGroup9.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
+            this.layoutControlItem37,
+            this.emptySpaceItem40,
+            this.layoutControlItem45,
+            this.layoutControlItem46});
+            this.layoutControlGroup9.Name = "Root";
+            this.layoutControlGroup9.Size = new System.Drawing.Size(783, 376);
+            this.layoutControlGroup9.TextVisible = false;
+            this.layoutControlItem37.Control = this.CredSipregridControl;
+            this.layoutControlItem37.Location = new System.Drawing.Point(0, 0);
+            this.layoutControlItem37.Name = "layoutControlItem37";
+            this.layoutControlItem37.Size = new System.Drawing.Size(719, 356);
+            this.layoutControlItem37.TextSize = new System.Drawing.Size(0, 0);
+            this.layoutControlItem37.TextVisible = false;
+            this.emptySpaceItem40.AllowHotTrack = false;
+            this.emptySpaceItem40.Location = new System.Drawing.Point(719, 84);
+            this.emptySpaceItem40.Name = "emptySpaceItem40";
+            this.emptySpaceItem40.Size = new System.Drawing.Size(44, 272);
+            this.emptySpaceItem40.TextSize = new System.Drawing.Size(0, 0);
+            this.layoutControlItem45.Control = this.DelCredsipreSimpleButton;
+            this.layoutControlItem45.Location = new System.Drawing.Point(719, 42);
+            this.layoutControlItem45.Name = "layoutControlItem45";
+            this.layoutControlItem45.Size = new System.Drawing.Size(44, 42);
+            this.layoutControlItem45.TextSize = new System.Drawing.Size(0, 0);
+            this.layoutControlItem45.TextVisible = false;
+            this.layoutControlItem46.Control = this.AddcredsipredisimpleButton;
+            this.layoutControlItem46.Location = new System.Drawing.Point(719, 0);
+            this.layoutControlItem46.Name = "layoutControlItem46";
+            this.layoutControlItem46.Size = new System.Drawing.Size(44, 42);
+            this.layoutControlItem46.TextSize = new System.Drawing.Size(0, 0);
+            this.layoutControlItem46.TextVisible = false;
+            this.groupControl4.Controls.Add(this.layoutControl9);
+            this.groupControl4.Location = new System.Drawing.Point(12, 12);
+            this.groupControl4.Name = "groupControl4";
+            this.groupControl4.ShowCaption = false;
+            this.groupControl4.Size = new System.Drawing.Size(783, 109);
+            this.groupControl4.TabIndex = 5;
+            this.groupControl4.Text = "groupControl4";
+            this.layoutControl9.Controls.Add(this.checkEditSIPREDI);
+            this.layoutControl9.Controls.Add(this.CancelSipreimpleButton);
+            this.layoutControl9.Controls.Add(this.AceptSipreSimpleButton);
+            this.layoutControl9.Controls.Add(this.PassSipreTextEdit);
+            this.layoutControl9.Controls.Add(this.UserSipreTextEdit);
+            this.layoutControl9.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.layoutControl9.Location = new System.Drawing.Point(2, 2);
+            this.layoutControl9.Name = "layoutControl9";
+            this.layoutControl9.OptionsCustomizationForm.DesignTimeCustomizationFormPositionAndSize = new System.Drawing.Rectangle(969, 110, 650, 400);
+            this.layoutControl9.Root = this.layoutControlGroup8;
+            this.layoutControl9.Size = new System.Drawing.Size(779, 105);
+            this.layoutControl9.TabIndex = 0;
+            this.layoutControl9.Text = "layoutControl9";
+            this.checkEditSIPREDI.EditValue = true;
+            this.checkEditSIPREDI.Location = new System.Drawing.Point(391, 36);
+            this.checkEditSIPREDI.MenuManager = this.RibbonControl;
+            this.checkEditSIPREDI.Name = "checkEditSIPREDI";
+            this.checkEditSIPREDI.Properties.Caption = "Ocultar caracteres";
+            this.checkEditSIPREDI.Size = new System.Drawing.Size(186, 19);
+            this.checkEditSIPREDI.StyleController = this.layoutControl9;
+            this.checkEditSIPREDI.TabIndex = 5;
+            this.checkEditSIPREDI.CheckedChanged += new System.EventHandler(this.checkEditSIPREDI_CheckedChanged);
+            this.CancelSipreimpleButton.Location = new System.Drawing.Point(285, 62);
+            this.CancelSipreimpleButton.Name = "CancelSipreimpleButton";
+            this.CancelSipreimpleButton.Size = new System.Drawing.Size(78, 22);
+            this.CancelSipreimpleButton.StyleController = this.layoutControl9;
+            this.CancelSipreimpleButton.TabIndex = 4;
+            this.CancelSipreimpleButton.Text = "Cancelar";
+            this.CancelSipreimpleButton.Click += new System.EventHandler(this.CancelSipreimpleButton_Click);
+            this.AceptSipreSimpleButton.Location = new System.Drawing.Point(203, 62);
+            this.AceptSipreSimpleButton.Name = "AceptSipreSimpleButton";
+            this.AceptSipreSimpleButton.Size = new System.Drawing.Size(78, 22);
+            this.AceptSipreSimpleButton.StyleController = this.layoutControl9;
+            this.AceptSipreSimpleButton.TabIndex = 3;
+            this.AceptSipreSimpleButton.Text = "Aceptar";
+            this.AceptSipreSimpleButton.Click += new System.EventHandler(this.AceptSipreSimpleButton_Click);
+            this.PassSipreTextEdit.Location = new System.Drawing.Point(83, 36);
+            this.PassSipreTextEdit.MenuManager = this.RibbonControl;
+            this.PassSipreTextEdit.Name = "PassSipreTextEdit";
+            this.PassSipreTextEdit.Properties.PasswordChar = '*';
+            this.PassSipreTextEdit.Size = new System.Drawing.Size(304, 20);
+            this.PassSipreTextEdit.StyleController = this.layoutControl9;
+            this.PassSipreTextEdit.TabIndex = 2;
+            this.UserSipreTextEdit.Location = new System.Drawing.Point(83, 12);
+            this.UserSipreTextEdit.MenuManager = this.RibbonControl;
+            this.UserSipreTextEdit.Name = "UserSipreTextEdit";
+            this.UserSipreTextEdit.Size = new System.Drawing.Size(304, 20);
+            this.UserSipreTextEdit.StyleController = this.layoutControl9;
+            this.UserSipreTextEdit.TabIndex = 0;
+            this.layoutControlGroup8.EnableIndentsWithoutBorders = DevExpress.Utils.DefaultBoolean.True;
+            this.layoutControlGroup8.GroupBordersVisible = false;
+            this.layoutControlGroup8.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
+            this.layoutControlItem39,
+            this.layoutControlItem40,
+            this.emptySpaceItem35,
+            this.layoutControlItem41,
+            this.layoutControlItem42,
+            this.simpleSeparator4,
+            this.emptySpaceItem36,
+            this.emptySpaceItem37,
+            this.emptySpaceItem38,
+            this.layoutControlItem62});
+            this.layoutControlGroup8.Name = "Root";
+            this.layoutControlGroup8.Size = new System.Drawing.Size(779, 105);
+            this.layoutControlGroup8.TextVisible = false;
+            this.layoutControlItem39.AppearanceItemCaption.FontStyleDelta = System.Drawing.FontStyle.Bold;
+            this.layoutControlItem39.AppearanceItemCaption.ForeColor = System.Drawing.Color.DarkRed;
+            this.layoutControlItem39.AppearanceItemCaption.Options.UseFont = true;
+            this.layoutControlItem39.AppearanceItemCaption.Options.UseForeColor = true;
+            this.layoutControlItem39.Control = this.UserSipreTextEdit;
+            this.layoutControlItem39.Location = new System.Drawing.Point(0, 0);
+            this.layoutControlItem39.Name = "layoutControlItem39";
+            this.layoutControlItem39.OptionsPrint.AppearanceItem.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+            this.layoutControlItem39.OptionsPrint.AppearanceItem.Options.UseForeColor = true;
+            this.layoutControlItem39.Size = new System.Drawing.Size(379, 24);
+            this.layoutControlItem39.Text = "Usuario:";
+            this.layoutControlItem39.TextSize = new System.Drawing.Size(68, 13);
+            this.layoutControlItem40.AppearanceItemCaption.FontStyleDelta = System.Drawing.FontStyle.Bold;
+            this.layoutControlItem40.AppearanceItemCaption.ForeColor = System.Drawing.Color.DarkRed;
+            this.layoutControlItem40.AppearanceItemCaption.Options.UseFont = true;
+            this.layoutControlItem40.AppearanceItemCaption.Options.UseForeColor = true;
+            this.layoutControlItem40.Control = this.PassSipreTextEdit;
+            this.layoutControlItem40.Location = new System.Drawing.Point(0, 24);
+            this.layoutControlItem40.Name = "layoutControlItem40";
+            this.layoutControlItem40.OptionsPrint.AppearanceItem.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+            this.layoutControlItem40.OptionsPrint.AppearanceItem.Options.UseForeColor = true;
+            this.layoutControlItem40.Size = new System.Drawing.Size(379, 24);
+            this.layoutControlItem40.Text = "Contraseña:";
+            this.layoutControlItem40.TextSize = new System.Drawing.Size(68, 13);
+            this.emptySpaceItem35.AllowHotTrack = false;
+            this.emptySpaceItem35.Location = new System.Drawing.Point(0, 50);
+            this.emptySpaceItem35.Name = "emptySpaceItem35";
+            this.emptySpaceItem35.Size = new System.Drawing.Size(191, 35);
+            this.emptySpaceItem35.TextSize = new System.Drawing.Size(0, 0);
+            this.layoutControlItem41.Control = this.AceptSipreSimpleButton;
+            this.layoutControlItem41.Location = new System.Drawing.Point(191, 50);
+            this.layoutControlItem41.Name = "layoutControlItem41";
+            this.layoutControlItem41.Size = new System.Drawing.Size(82, 35);
+            this.layoutControlItem41.TextSize = new System.Drawing.Size(0, 0);
+            this.layoutControlItem41.TextVisible = false;
+            this.layoutControlItem42.Control = this.CancelSipreimpleButton;
+            this.layoutControlItem42.Location = new System.Drawing.Point(273, 50);
+            this.layoutControlItem42.Name = "layoutControlItem42";
+            this.layoutControlItem42.Size = new System.Drawing.Size(82, 35);
+            this.layoutControlItem42.TextSize = new System.Drawing.Size(0, 0);
+            this.layoutControlItem42.TextVisible = false;
+            this.simpleSeparator4.AllowHotTrack = false;
+            this.simpleSeparator4.Location = new System.Drawing.Point(0, 48);
+            this.simpleSeparator4.Name = "simpleSeparator4";
+            this.simpleSeparator4.Size = new System.Drawing.Size(759, 2);
+            this.emptySpaceItem36.AllowHotTrack = false;
+            this.emptySpaceItem36.Location = new System.Drawing.Point(355, 50);
+            this.emptySpaceItem36.Name = "emptySpaceItem36";
+            this.emptySpaceItem36.Size = new System.Drawing.Size(404, 35);
+            this.emptySpaceItem36.TextSize = new System.Drawing.Size(0, 0);
+            this.emptySpaceItem37.AllowHotTrack = false;
+            this.emptySpaceItem37.Location = new System.Drawing.Point(379, 0);
+            this.emptySpaceItem37.Name = "emptySpaceItem37";
+            this.emptySpaceItem37.Size = new System.Drawing.Size(380, 24);
+            this.emptySpaceItem37.TextSize = new System.Drawing.Size(0, 0);
+            this.emptySpaceItem38.AllowHotTrack = false;
+            this.emptySpaceItem38.Location = new System.Drawing.Point(569, 24);
+            this.emptySpaceItem38.Name = "emptySpaceItem38";
+            this.emptySpaceItem38.Size = new System.Drawing.Size(190, 24);
+            this.emptySpaceItem38.TextSize = new System.Drawing.Size(0, 0);
+            this.layoutControlItem62.Control = this.checkEditSIPREDI;
+            this.layoutControlItem62.Location = new System.Drawing.Point(379, 24);
+            this.layoutControlItem62.Name = "layoutControlItem62";
+            this.layoutControlItem62.Size = new System.Drawing.Size(190, 24);
+            this.layoutControlItem62.TextSize = new System.Drawing.Size(0, 0);
+            this.layoutControlItem62.TextVisible = false;
+            this.layoutControlGroup7.EnableIndentsWithoutBorders = DevExpress.Utils.DefaultBoolean.True;
+            this.layoutControlGroup7.GroupBordersVisible = false;
+            this.layoutControlGroup7.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
+            this.layoutControlItem38,
+            this.simpleSeparator2,
+            this.layoutControlItem43});
+            this.layoutControlGroup7.Name = "Root";
+            this.layoutControlGroup7.Size = new System.Drawing.Size(807, 515);
+            this.layoutControlGroup7.TextVisible = false;
+            this.layoutControlItem38.Control = this.groupControl4;
+            this.layoutControlItem38.Location = new System.Drawing.Point(0, 0);
+            this.layoutControlItem38.Name = "layoutControlItem38";
+            this.layoutControlItem38.Size = new System.Drawing.Size(787, 113);
+            this.layoutControlItem38.TextSize = new System.Drawing.Size(0, 0);
+            this.layoutControlItem38.TextVisible = false;
+            this.layoutControlItem38.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+            this.simpleSeparator2.AllowHotTrack = false;
+            this.simpleSeparator2.Location = new System.Drawing.Point(0, 113);
+            this.simpleSeparator2.Name = "simpleSeparator2";
+            this.simpleSeparator2.Size = new System.Drawing.Size(787, 2);
+            this.layoutControlItem43.Control = this.layoutControl10;
+            this.layoutControlItem43.Location = new System.Drawing.Point(0, 115);
+            this.layoutControlItem43.Name = "layoutControlItem43";
+            this.layoutControlItem43.Size = new System.Drawing.Size(787, 380);
+            this.layoutControlItem43.TextSize = new System.Drawing.Size(0, 0);
+            this.layoutControlItem43.TextVisible = false;
+            this.COMPRANET.Controls.Add(this.groupControl5);
+            this.COMPRANET.Name = "COMPRANET";
+            this.COMPRANET.Size = new System.Drawing.Size(807, 525);
+            this.COMPRANET.Text = "COMPRANET";
+            this.groupControl5.Controls.Add(this.layoutControl11);
+            this.groupControl5.Location = new System.Drawing.Point(3, 3);
+            this.groupControl5.Name = "groupControl5";
+            this.groupControl5.ShowCaption = false;
+            this.groupControl5.Size = new System.Drawing.Size(814, 522);
+            this.groupControl5.TabIndex = 0;
+            this.groupControl5.Text = "groupControl5";
+            this.layoutControl11.Controls.Add(this.layoutControl13);
+            this.layoutControl11.Controls.Add(this.layoutControl12);
+            this.layoutControl11.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.layoutControl11.Location = new System.Drawing.Point(2, 2);
+            this.layoutControl11.Name = "layoutControl11";
+            this.layoutControl11.OptionsCustomizationForm.DesignTimeCustomizationFormPositionAndSize = new System.Drawing.Rectangle(988, 331, 650, 401);
+            this.layoutControl11.Root = this.layoutControlGroup10;
+            this.layoutControl11.Size = new System.Drawing.Size(810, 518);
+            this.layoutControl11.TabIndex = 0;
+            this.layoutControl11.Text = "layoutControl11";
+            this.layoutControl13.Controls.Add(this.CancelProcuSimpleButton);
+            this.layoutControl13.Controls.Add(this.AgregarProcuSimpleButton);
+            this.layoutControl13.Controls.Add(this.ProcuGridControl);
+            this.layoutControl13.Location = new System.Drawing.Point(12, 126);
+            this.layoutControl13.Name = "layoutControl13";
+            this.layoutControl13.OptionsCustomizationForm.DesignTimeCustomizationFormPositionAndSize = new System.Drawing.Rectangle(868, 303, 650, 400);
+            this.layoutControl13.Root = this.layoutControlGroup12;
+            this.layoutControl13.Size = new System.Drawing.Size(786, 380);
+            this.layoutControl13.TabIndex = 5;
+            this.layoutControl13.Text = "layoutControl13";
+            this.CancelProcuSimpleButton.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("CancelProcuSimpleButton.ImageOptions.SvgImage")));
+            this.CancelProcuSimpleButton.Location = new System.Drawing.Point(734, 54);
+            this.CancelProcuSimpleButton.Name = "CancelProcuSimpleButton";
+            this.CancelProcuSimpleButton.Size = new System.Drawing.Size(40, 38);
+            this.CancelProcuSimpleButton.StyleController = this.layoutControl13;
+            this.CancelProcuSimpleButton.TabIndex = 6;
+            this.CancelProcuSimpleButton.Click += new System.EventHandler(this.CancelProcuSimpleButton_Click);
+            this.AgregarProcuSimpleButton.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("AgregarProcuSimpleButton.ImageOptions.SvgImage")));
+            this.AgregarProcuSimpleButton.Location = new System.Drawing.Point(734, 12);
+            this.AgregarProcuSimpleButton.Name = "AgregarProcuSimpleButton";
+            this.AgregarProcuSimpleButton.Size = new System.Drawing.Size(40, 38);
+            this.AgregarProcuSimpleButton.StyleController = this.layoutControl13;
+            this.AgregarProcuSimpleButton.TabIndex = 5;
+            this.AgregarProcuSimpleButton.Click += new System.EventHandler(this.AgregarProcuSimpleButton_Click);
+            this.ProcuGridControl.Location = new System.Drawing.Point(12, 12);
+            this.ProcuGridControl.MainView = this.ProcuGridView;
+            this.ProcuGridControl.MenuManager = this.RibbonControl;
+            this.ProcuGridControl.Name = "ProcuGridControl";
+            this.ProcuGridControl.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
+            this.repositoryItemTextEdit1});
+            this.ProcuGridControl.Size = new System.Drawing.Size(718, 356);
+            this.ProcuGridControl.TabIndex = 4;
+            this.ProcuGridControl.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.ProcuGridView,
+            this.gridView3});
+            this.ProcuGridView.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.UserProcugridColumn,
+            this.PassProcugridColumn});
+            this.ProcuGridView.FocusRectStyle = DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle.RowFocus;
+            this.ProcuGridView.GridControl = this.ProcuGridControl;
+            this.ProcuGridView.Name = "ProcuGridView";
+            this.ProcuGridView.OptionsBehavior.Editable = false;
+            this.UserProcugridColumn.Caption = "Usuario";
+            this.UserProcugridColumn.DisplayFormat.FormatString = "*";
+            this.UserProcugridColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Custom;
+            this.UserProcugridColumn.FieldName = "User";
+            this.UserProcugridColumn.Name = "UserProcugridColumn";
+            this.UserProcugridColumn.Visible = true;
+            this.UserProcugridColumn.VisibleIndex = 0;
+            this.PassProcugridColumn.Caption = "Contraseña";
+            this.PassProcugridColumn.ColumnEdit = this.repositoryItemTextEdit1;
+            this.PassProcugridColumn.FieldName = "Password";
+            this.PassProcugridColumn.Name = "PassProcugridColumn";
+            this.PassProcugridColumn.Visible = true;
+            this.PassProcugridColumn.VisibleIndex = 1;
+            this.repositoryItemTextEdit1.AutoHeight = false;
+            this.repositoryItemTextEdit1.Name = "repositoryItemTextEdit1";
+            this.repositoryItemTextEdit1.PasswordChar = '*';
+            this.gridView3.GridControl = this.ProcuGridControl;
+            this.gridView3.Name = "gridView3";
+            this.layoutControlGroup12.EnableIndentsWithoutBorders = DevExpress.Utils.DefaultBoolean.True;
+            this.layoutControlGroup12.GroupBordersVisible = false;
+            this.layoutControlGroup12.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
+            this.layoutControlItem48,
+            this.emptySpaceItem41,
+            this.layoutControlItem49,
+            this.layoutControlItem50});
+            this.layoutControlGroup12.Name = "Root";
+            this.layoutControlGroup12.Size = new System.Drawing.Size(786, 380);
+            this.layoutControlGroup12.TextVisible = false;
+            this.layoutControlItem48.Control = this.ProcuGridControl;
+            this.layoutControlItem48.Location = new System.Drawing.Point(0, 0);
+            this.layoutControlItem48.Name = "layoutControlItem48";
+            this.layoutControlItem48.Size = new System.Drawing.Size(722, 360);
+            this.layoutControlItem48.TextSize = new System.Drawing.Size(0, 0);
+            this.layoutControlItem48.TextVisible = false;
+            this.emptySpaceItem41.AllowHotTrack = false;
+            this.emptySpaceItem41.Location = new System.Drawing.Point(722, 84);
+            this.emptySpaceItem41.Name = "emptySpaceItem41";
+            this.emptySpaceItem41.Size = new System.Drawing.Size(44, 276);
+            this.emptySpaceItem41.TextSize = new System.Drawing.Size(0, 0);
+            this.layoutControlItem49.Control = this.AgregarProcuSimpleButton;
+            this.layoutControlItem49.Location = new System.Drawing.Point(722, 0);
+            this.layoutControlItem49.Name = "layoutControlItem49";
+            this.layoutControlItem49.Size = new System.Drawing.Size(44, 42);
+            this.layoutControlItem49.TextSize = new System.Drawing.Size(0, 0);
+            this.layoutControlItem49.TextVisible = false;
+            this.layoutControlItem50.Control = this.CancelProcuSimpleButton;
+            this.layoutControlItem50.Location = new System.Drawing.Point(722, 42);
+            this.layoutControlItem50.Name = "layoutControlItem50";
+            this.layoutControlItem50.Size = new System.Drawing.Size(44, 42);
+            this.layoutControlItem50.TextSize = new System.Drawing.Size(0, 0);
+            this.layoutControlItem50.TextVisible = false;
+            this.layoutControl12.Controls.Add(this.checkEditPROCURA);
+            this.layoutControl12.Controls.Add(this.CancelarProcuSimpleButton);
+            this.layoutControl12.Controls.Add(this.AceptarProcuSimpleButton);
+            this.layoutControl12.Controls.Add(this.PassProcuTextEdit);
+            this.layoutControl12.Controls.Add(this.UserProcuTextEdit);
+            this.layoutControl12.Location = new System.Drawing.Point(12, 12);
+            this.layoutControl12.Name = "layoutControl12";
+            this.layoutControl12.OptionsCustomizationForm.DesignTimeCustomizationFormPositionAndSize = new System.Drawing.Rectangle(1096, 85, 650, 401);
+            this.layoutControl12.Root = this.layoutControlGroup11;
+            this.layoutControl12.Size = new System.Drawing.Size(786, 108);
+            this.layoutControl12.TabIndex = 4;
+            this.layoutControl12.Text = "layoutControl12";
+            this.checkEditPROCURA.EditValue = true;
+            this.checkEditPROCURA.Location = new System.Drawing.Point(395, 36);
+            this.checkEditPROCURA.MenuManager = this.RibbonControl;
+            this.checkEditPROCURA.Name = "checkEditPROCURA";
+            this.checkEditPROCURA.Properties.Caption = "Ocultar caracteres";
+            this.checkEditPROCURA.Size = new System.Drawing.Size(187, 19);
+            this.checkEditPROCURA.StyleController = this.layoutControl12;
+            this.checkEditPROCURA.TabIndex = 8;
+            this.checkEditPROCURA.CheckedChanged += new System.EventHandler(this.checkEditPROCURA_CheckedChanged);
+            this.CancelarProcuSimpleButton.Location = new System.Drawing.Point(299, 62);
+            this.CancelarProcuSimpleButton.Name = "CancelarProcuSimpleButton";
+            this.CancelarProcuSimpleButton.Size = new System.Drawing.Size(78, 22);
+            this.CancelarProcuSimpleButton.StyleController = this.layoutControl12;
+            this.CancelarProcuSimpleButton.TabIndex = 7;
+            this.CancelarProcuSimpleButton.Text = "Cancelar";
+            this.CancelarProcuSimpleButton.Click += new System.EventHandler(this.CancelarProcuSimpleButton_Click);
+            this.AceptarProcuSimpleButton.Location = new System.Drawing.Point(203, 62);
+            this.AceptarProcuSimpleButton.Name = "AceptarProcuSimpleButton";
+            this.AceptarProcuSimpleButton.Size = new System.Drawing.Size(92, 22);
+            this.AceptarProcuSimpleButton.StyleController = this.layoutControl12;
+            this.AceptarProcuSimpleButton.TabIndex = 6;
+            this.AceptarProcuSimpleButton.Text = "Aceptar";
+            this.AceptarProcuSimpleButton.Click += new System.EventHandler(this.AceptarProcuSimpleButton_Click);
+            this.PassProcuTextEdit.Location = new System.Drawing.Point(83, 36);
+            this.PassProcuTextEdit.MenuManager = this.RibbonControl;
+            this.PassProcuTextEdit.Name = "PassProcuTextEdit";
+            this.PassProcuTextEdit.Properties.PasswordChar = '*';
+            this.PassProcuTextEdit.Size = new System.Drawing.Size(308, 20);
+            this.PassProcuTextEdit.StyleController = this.layoutControl12;
+            this.PassProcuTextEdit.TabIndex = 5;
+            this.UserProcuTextEdit.Location = new System.Drawing.Point(83, 12);
+            this.UserProcuTextEdit.MenuManager = this.RibbonControl;
+            this.UserProcuTextEdit.Name = "UserProcuTextEdit";
+            this.UserProcuTextEdit.Size = new System.Drawing.Size(308, 20);
+            this.UserProcuTextEdit.StyleController = this.layoutControl12;
+            this.UserProcuTextEdit.TabIndex = 4;
+            this.layoutControlGroup11.EnableIndentsWithoutBorders = DevExpress.Utils.DefaultBoolean.True;
+            this.layoutControlGroup11.GroupBordersVisible = false;
+            this.layoutControlGroup11.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
+            this.layoutControlItem51,
+            this.layoutControlItem52,
+            this.emptySpaceItem46,
+            this.emptySpaceItem47,
+            this.emptySpaceItem48,
+            this.emptySpaceItem49,
+            this.layoutControlItem53,
+            this.layoutControlItem54,
+            this.simpleSeparator6,
+            this.layoutControlItem64});
+            this.layoutControlGroup11.Name = "Root";
+            this.layoutControlGroup11.Size = new System.Drawing.Size(786, 108);
+            this.layoutControlGroup11.TextVisible = false;
+            this.layoutControlItem51.AppearanceItemCaption.FontStyleDelta = System.Drawing.FontStyle.Bold;
+            this.layoutControlItem51.AppearanceItemCaption.ForeColor = System.Drawing.Color.Maroon;
+            this.layoutControlItem51.AppearanceItemCaption.Options.UseFont = true;
+            this.layoutControlItem51.AppearanceItemCaption.Options.UseForeColor = true;
+            this.layoutControlItem51.Control = this.UserProcuTextEdit;
+            this.layoutControlItem51.Location = new System.Drawing.Point(0, 0);
+            this.layoutControlItem51.Name = "layoutControlItem51";
+            this.layoutControlItem51.Size = new System.Drawing.Size(383, 24);
+            this.layoutControlItem51.Text = "Usuario: ";
+            this.layoutControlItem51.TextSize = new System.Drawing.Size(68, 13);
+            this.layoutControlItem52.AppearanceItemCaption.FontStyleDelta = System.Drawing.FontStyle.Bold;
+            this.layoutControlItem52.AppearanceItemCaption.ForeColor = System.Drawing.Color.Maroon;
+            this.layoutControlItem52.AppearanceItemCaption.Options.UseFont = true;
+            this.layoutControlItem52.AppearanceItemCaption.Options.UseForeColor = true;
+            this.layoutControlItem52.Control = this.PassProcuTextEdit;
+            this.layoutControlItem52.Location = new System.Drawing.Point(0, 24);
+            this.layoutControlItem52.Name = "layoutControlItem52";
+            this.layoutControlItem52.Size = new System.Drawing.Size(383, 24);
+            this.layoutControlItem52.Text = "Contraseña:";
+            this.layoutControlItem52.TextSize = new System.Drawing.Size(68, 13);
+            this.emptySpaceItem46.AllowHotTrack = false;
+            this.emptySpaceItem46.Location = new System.Drawing.Point(369, 50);
+            this.emptySpaceItem46.Name = "emptySpaceItem46";
+            this.emptySpaceItem46.Size = new System.Drawing.Size(397, 38);
+            this.emptySpaceItem46.TextSize = new System.Drawing.Size(0, 0);
+            this.emptySpaceItem47.AllowHotTrack = false;
+            this.emptySpaceItem47.Location = new System.Drawing.Point(0, 50);
+            this.emptySpaceItem47.Name = "emptySpaceItem47";
+            this.emptySpaceItem47.Size = new System.Drawing.Size(191, 38);
+            this.emptySpaceItem47.TextSize = new System.Drawing.Size(0, 0);
+            this.emptySpaceItem48.AllowHotTrack = false;
+            this.emptySpaceItem48.Location = new System.Drawing.Point(383, 0);
+            this.emptySpaceItem48.Name = "emptySpaceItem48";
+            this.emptySpaceItem48.Size = new System.Drawing.Size(383, 24);
+            this.emptySpaceItem48.TextSize = new System.Drawing.Size(0, 0);
+            this.emptySpaceItem49.AllowHotTrack = false;
+            this.emptySpaceItem49.Location = new System.Drawing.Point(574, 24);
+            this.emptySpaceItem49.Name = "emptySpaceItem49";
+            this.emptySpaceItem49.Size = new System.Drawing.Size(192, 24);
+            this.emptySpaceItem49.TextSize = new System.Drawing.Size(0, 0);
+            this.layoutControlItem53.Control = this.AceptarProcuSimpleButton;
+            this.layoutControlItem53.Location = new System.Drawing.Point(191, 50);
+            this.layoutControlItem53.Name = "layoutControlItem53";
+            this.layoutControlItem53.Size = new System.Drawing.Size(96, 38);
+            this.layoutControlItem53.TextSize = new System.Drawing.Size(0, 0);
+            this.layoutControlItem53.TextVisible = false;
+            this.layoutControlItem54.Control = this.CancelarProcuSimpleButton;
+            this.layoutControlItem54.Location = new System.Drawing.Point(287, 50);
+            this.layoutControlItem54.Name = "layoutControlItem54";
+            this.layoutControlItem54.Size = new System.Drawing.Size(82, 38);
+            this.layoutControlItem54.TextSize = new System.Drawing.Size(0, 0);
+            this.layoutControlItem54.TextVisible = false;
+            this.simpleSeparator6.AllowHotTrack = false;
+            this.simpleSeparator6.Location = new System.Drawing.Point(0, 48);
+            this.simpleSeparator6.Name = "simpleSeparator6";
+            this.simpleSeparator6.Size = new System.Drawing.Size(766, 2);
+            this.layoutControlItem64.Control = this.checkEditPROCURA;
+            this.layoutControlItem64.Location = new System.Drawing.Point(383, 24);
+            this.layoutControlItem64.Name = "layoutControlItem64";
+            this.layoutControlItem64.Size = new System.Drawing.Size(191, 24);
+            this.layoutControlItem64.TextSize = new System.Drawing.Size(0, 0);
+            this.layoutControlItem64.TextVisible = false;
+            this.layoutControlGroup10.EnableIndentsWithoutBorders = DevExpress.Utils.DefaultBoolean.True;
+            this.layoutControlGroup10.GroupBordersVisible = false;
+            this.layoutControlGroup10.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
+            this.layoutControlItem44,
+            this.layoutControlItem47,
+            this.simpleSeparator5});
+            this.layoutControlGroup10.Name = "Root";
+            this.layoutControlGroup10.Size = new System.Drawing.Size(810, 518);
+            this.layoutControlGroup10.TextVisible = false;
+            this.layoutControlItem44.Control = this.layoutControl12;
+            this.layoutControlItem44.Location = new System.Drawing.Point(0, 0);
+            this.layoutControlItem44.Name = "layoutControlItem44";
+            this.layoutControlItem44.Size = new System.Drawing.Size(790, 112);
+            this.layoutControlItem44.TextSize = new System.Drawing.Size(0, 0);
+            this.layoutControlItem44.TextVisible = false;
+            this.layoutControlItem44.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+            this.layoutControlItem47.Control = this.layoutControl13;
+            this.layoutControlItem47.Location = new System.Drawing.Point(0, 114);
+            this.layoutControlItem47.Name = "layoutControlItem47";
+            this.layoutControlItem47.Size = new System.Drawing.Size(790, 384);
+            this.layoutControlItem47.TextSize = new System.Drawing.Size(0, 0);
+            this.layoutControlItem47.TextVisible = false;
+            this.simpleSeparator5.AllowHotTrack = false;
+            this.simpleSeparator5.Location = new System.Drawing.Point(0, 112);
+            this.simpleSeparator5.Name = "simpleSeparator5";
+            this.simpleSeparator5.Size = new System.Drawing.Size(790, 2);
+            this.FUNCION_PUBLICA.Controls.Add(this.FPgroupControl);
+            this.FUNCION_PUBLICA.Name = "FUNCION_PUBLICA";
+            this.FUNCION_PUBLICA.Size = new System.Drawing.Size(807, 525);
+            this.FUNCION_PUBLICA.Text = "FUNCION PUBLICA";
+            this.FPgroupControl.Controls.Add(this.FPlayoutControl1);
+            this.FPgroupControl.Location = new System.Drawing.Point(-1, 0);
+            this.FPgroupControl.Name = "FPgroupControl";
+            this.FPgroupControl.Size = new System.Drawing.Size(808, 525);
+        }
+
+        #endregion
+    }
+}
