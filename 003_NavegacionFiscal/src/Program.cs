@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using NASA.PROCNASA.GLOBAL;
+using NASA.PROCNASA; using static NASA.PROCNASA.GLOBAL;
 using System.Diagnostics;
 using System.Reflection;
 using NASA.PROCNASA.BusinessLayer;

@@ -1,4 +1,4 @@
-using LORVAVEX.EVRERA.BackgroundTask;
+using NavegacionFiscalCore.BackgroundTask;
 using NavegacionFiscalCore.BusinessLayer;
 using NavegacionFiscalCore.EntityObjecs;
 using NavegacionFiscalCore.EntityObjects;
@@ -13,11 +13,11 @@ using System.Timers;
 using System.Collections.Generic;
 using EO.WebBrowser;
 using EO.WebEngine;
-using LORVAVEX.EVRERA.BusinessLayer;
-using LORVAVEX.MINETRA.CoreFoundation.eBook.EntityObjects;
-using LORVAVEX.MINETRA.CoreFoundation.eBOOK.BusinessLayer;
-using LORVAVEX.MINETRA.CoreFoundation.eBook.BusinessLayer;
-using GLOBAL = LORVAVEX.EVRERA.GLOBAL;
+using NASA.PROCNASA.BusinessLayer;
+using NASA.CONSOFT.CoreFoundation.eBook.EntityObjects;
+using NASA.CONSOFT.CoreFoundation.eBook.BusinessLayer;
+using NASA.CONSOFT.CoreFoundation.eBook.BusinessLayer;
+using GLOBAL = NASA.PROCNASA.GLOBAL;
 using Timer = System.Timers.Timer;
 
 namespace NavegadorFiscalCore.Classes

@@ -9,9 +9,9 @@ using NASA.PROCNASA;
 using NASA.PROCNASA.Classes;
 using NASA.CONSOFT.WinForms;
 using NASA.CONSOFT.WinForms.eBook;
-using NASA.CONSOFT.CoreFoundation.CHK_NET.EntityObjects;
+using NASA.CONSOFT.CoreFoundation.Chk_Net.EntityObjects;
 using NASA.CONSOFT.CoreFoundation.ConsoftLicenseService;
-using NASA.CONSOFT.CoreFoundation.eBOOK.BusinessLayer;
+using NASA.CONSOFT.CoreFoundation.eBook.BusinessLayer;
 using NASA.CONSOFT.CoreFoundation.eBook.BusinessLayer;
 using NasaData = NASA.PROCNASA.BusinessLayer;
 using System.Text.RegularExpressions;
@@ -318,7 +318,7 @@ namespace NavegadorFiscalWinForms.Classes
                                 return;
                             }
 
-                            projectInfo = new NASA.CONSOFT.CoreFoundation.CHK_NET.EntityObjects.CLS_ProjectInfo();
+                            projectInfo = new NASA.CONSOFT.CoreFoundation.Chk_Net.EntityObjects.CLS_ProjectInfo();
                             projectInfo.EstuderDatabase = ProjectsByCompanyId.EstuderDatabsase;
                             projectInfo.PasswordDatabase = ProjectsByCompanyId.PasswordDatabase;
                             projectInfo.EbookDatabase = ProjectsByCompanyId.EbookDatabase;

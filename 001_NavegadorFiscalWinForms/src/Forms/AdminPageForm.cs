@@ -3,7 +3,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraSplashScreen;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
-using LORVAVEX.MINETRA.WinForms;
+using NASA.CONSOFT.WinForms;
 using NavegacionFiscalCore.BusinessLayer;
 using NavegacionFiscalCore.EntityObjects;
 using NavegadorFiscalWinForms.Forms.Configuración;

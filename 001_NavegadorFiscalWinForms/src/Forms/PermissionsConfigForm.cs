@@ -5,10 +5,10 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using NavegacionFiscalCore.BusinessLayer;
 using NavegacionFiscalCore.EntityObjects;
-using LORVAVEX.MINETRA.WinForms;
+using NASA.CONSOFT.WinForms;
 using NavegadorFiscalWinForms.Forms.Configuración;
 using NavegadorFiscalWinForms.Forms.Reportes;
-using LORVAVEX.PROCNASA.Classes;
+using NASA.PROCNASA.Classes;
 using System.Linq;
 using System.Windows.Forms;
 

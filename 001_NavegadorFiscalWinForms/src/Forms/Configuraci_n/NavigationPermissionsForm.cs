@@ -22,21 +22,21 @@ using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList.Nodes.Operations;
 using DevExpress.XtraWizard;
-using LORVAVEX.MINETRA;
-using LORVAVEX.MINETRA.ABCP.Types;
-using LORVAVEX.MINETRA.CORE;
-using LORVAVEX.MINETRA.CoreFoundation.ABCP.BusinessLayer;
-using LORVAVEX.MINETRA.CoreFoundation.ABCP.Delegates.Admin;
-using LORVAVEX.MINETRA.CoreFoundation.ABCP.EntityObjects;
-using LORVAVEX.MINETRA.CORE.Debug;
-using LORVAVEX.MINETRA.WinForms;
-using LORVAVEX.MINETRA.WinForms.Common;
-using LORVAVEX.EVRERA;
-using LORVAVEX.EVRERA.BackgroundTask;
-using LORVAVEX.EVRERA.BackgroundTask.Policies;
-using LORVAVEX.EVRERA.Classes;
-using LORVAVEX.EVRERA.Delegates;
-using LORVAVEX.EVRERA.Delegates.Misc;
+using NASA.CONSOFT;
+using NASA.CONSOFT.ABCP.Types;
+using NASA.CONSOFT.CORE;
+using NASA.CONSOFT.CoreFoundation.ABCP.BusinessLayer;
+using NASA.CONSOFT.CoreFoundation.ABCP.Delegates.Admin;
+using NASA.CONSOFT.CoreFoundation.ABCP.EntityObjects;
+using NASA.CONSOFT.CORE.Debug;
+using NASA.CONSOFT.WinForms;
+using NASA.CONSOFT.WinForms.Common;
+using NASA.PROCNASA;
+using NavegacionFiscalCore.BackgroundTask;
+using NASA.PROCNASA.BackgroundTask.Policies;
+using NASA.PROCNASA.Classes;
+using NASA.PROCNASA.Delegates;
+using NASA.PROCNASA.Delegates.Misc;
 using NavegacionFiscalCore.BusinessLayer;
 using NavegacionFiscalCore.EntityObjects;
 using NavegadorFiscalWinForms.Controls;
@@ -1494,7 +1494,7 @@ namespace NavegadorFiscalWinForms.Forms.Configuración
             this.completionWizardPage1.AllowBack = false;
             this.completionWizardPage1.AllowCancel = false;
             this.completionWizardPage1.Controls.Add(this.labelControl2);
-            this.completionWizardPage1.FinishText = "Permisos configurados de manera correcta para el \r\nUsuario/Grupo/Puesto LORVAVEX.";
+            this.completionWizardPage1.FinishText = "Permisos configurados de manera correcta para el \r\nUsuario/Grupo/Puesto NASA.";
             this.completionWizardPage1.Name = "completionWizardPage1";
             this.completionWizardPage1.ProceedText = "";
             this.completionWizardPage1.Size = new System.Drawing.Size(933, 318);
@@ -1510,7 +1510,7 @@ namespace NavegadorFiscalWinForms.Forms.Configuración
             this.labelControl2.Name = "labelControl2";
             this.labelControl2.Size = new System.Drawing.Size(442, 58);
             this.labelControl2.TabIndex = 1;
-            this.labelControl2.Text = "Permisos configurados de manera correcta para el \r\nusuario/Grupo/Puesto LORVAVEX.";
+            this.labelControl2.Text = "Permisos configurados de manera correcta para el \r\nusuario/Grupo/Puesto NASA.";
             // 
             // AsignacionPermisowizardPage
             // 

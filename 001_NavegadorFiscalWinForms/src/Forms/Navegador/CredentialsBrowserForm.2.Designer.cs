@@ -3,7 +3,7 @@ namespace NavegadorFiscalWinForms.Forms.Navegador
     using System.Windows.Forms;
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraGrid.Views.Grid;
-    using LORVAVEX.MINETRA.WinForms;
+    using NASA.CONSOFT.WinForms;
 
     public partial class CredentialsBrowserForm : eBookGeneralRibbonForm
     {

@@ -1,6 +1,6 @@
-using NASA.MINETRA.WinForms;
-using NASA.MINETRA.WinForms.Common.Classes;
-using NASA.PROCNASA.BackgroundTask;
+using NASA.CONSOFT.WinForms;
+using NASA.CONSOFT.WinForms.Common.Classes;
+using NavegacionFiscalCore.BackgroundTask;
 using NASA.PROCNASA.BusinessLayer;
 using NavegacionFiscalCore.BusinessLayer;
 using NavegacionFiscalCore.EntityObjecs;

@@ -20,12 +20,12 @@ using DevExpress.XtraEditors.DXErrorProvider;
 
 using NASA.PROCNASA.Epilogo;
 using NASA.PROCNASA.CoreFoundation.DataUpload;
-using NASA.PROCNASA.BackgroundTask;
+using NavegacionFiscalCore.BackgroundTask;
 using DevExpress.XtraGrid.Views.Layout;
 using NavegacionFiscalCore.BusinessLayer;
 using NavegacionFiscalCore.EntityObjects;
 using NavegacionFiscalCore.EntityObjecs;
-using NASA.CONSOFT.CoreFoundation.eBOOK.BusinessLayer;
+using NASA.CONSOFT.CoreFoundation.eBook.BusinessLayer;
 using NASA.CONSOFT.CoreFoundation.eBook.EntityObjects;
 using NASA.CONSOFT.CoreFoundation.eBook.BusinessLayer;
 using NASA.CONSOFT.CoreFoundation.eBook.EntityObjects.DefaultBooks;

@@ -1,6 +1,6 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
-using NASA.EVRERA.BackgroundTask;
+using NavegacionFiscalCore.BackgroundTask;
 using NavegacionFiscalCore.BusinessLayer;
 using NavegacionFiscalCore.EntityObjects;
 using System;
@@ -8,7 +8,7 @@ using System.Windows.Forms;
 
 namespace NavegadorFiscalWinForms.Forms.Navegador
 {
-    public partial class CredentialsBrowserForm : NASA.MINETRA.WinForms.eBookGeneralRibbonForm
+    public partial class CredentialsBrowserForm : NASA.CONSOFT.WinForms.eBookGeneralRibbonForm
     {
         #region Method onClick: Button cancel FielPermanente
         private void CancelFPsimpleButton_Click(object sender, EventArgs e)
@@ -120,7 +120,7 @@ namespace NavegadorFiscalWinForms.Forms.Navegador
                     this.UserPEMEXtextEdit.Text = generalConfigPEMEX.User;
                     // The password is stored encrypted, so it is decrypted before it is shown. It
                     // must use the same scheme as AES256_Encrypt in the save path.
-                    this.PassPEMEXtextEdit.Text = NASA.EVRERA.BusinessLayer.CLS_Encryption.AES256_Decrypt(generalConfigPEMEX.Password);
+                    this.PassPEMEXtextEdit.Text = NASA.PROCNASA.BusinessLayer.CLS_Encryption.AES256_Decrypt(generalConfigPEMEX.Password);
                 }
                 //Obtiene las credenciales de PEMEX
                 System.Data.DataTable DataTableCredentialesPEMEX = businessLayer.getCredPEMEX();
@@ -173,7 +173,7 @@ namespace NavegadorFiscalWinForms.Forms.Navegador
                     generalConfig.User = this.UserPEMEXtextEdit.EditValue.ToString().Trim();
                     // User and password are trimmed before saving, and the password is encrypted
                     // so that LoadConfigurationPEMEX can decrypt it.
-                    generalConfig.Password = NASA.EVRERA.BusinessLayer.CLS_Encryption.AES256_Encrypt(this.PassPEMEXtextEdit.EditValue.ToString().Trim());
+                    generalConfig.Password = NASA.PROCNASA.BusinessLayer.CLS_Encryption.AES256_Encrypt(this.PassPEMEXtextEdit.EditValue.ToString().Trim());
 
                     //Inserta el registro en la BD
                     businessLayer.Save(generalConfig);

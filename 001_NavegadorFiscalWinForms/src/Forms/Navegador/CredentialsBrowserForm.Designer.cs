@@ -12,7 +12,7 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace NavegadorFiscalWinForms.Forms.Navegador
 {
-    public partial class CredentialsBrowserForm : LORVAVEX.MINETRA.WinForms.eBookGeneralRibbonForm
+    public partial class CredentialsBrowserForm : NASA.CONSOFT.WinForms.eBookGeneralRibbonForm
     {
         private void InitializeComponentPart2()
         {

@@ -1,7 +1,7 @@
 using DevExpress.Tutorials;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Controls;
-using NASA.EVRERA.BackgroundTask;
+using NavegacionFiscalCore.BackgroundTask;
 using NavegacionFiscalCore.EntityObjects;
 using NavegadorFiscalCore.Classes;
 using NavegadorFiscalWinForms.Controls;

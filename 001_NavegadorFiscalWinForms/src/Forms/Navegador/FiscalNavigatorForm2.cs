@@ -9,7 +9,7 @@ namespace NavegadorFiscalWinForms.Forms.Navegador
     /// Main ribbon menu. The ribbon, image lists, toolbar and bEnableEvents come from the base
     /// form, and every wired button funnels into ExecuteOption with a fixed option code.
     /// </summary>
-    public class FiscalNavigatorForm2 : LORVAVEX.MINETRA.WinForms.MinetraMainMenuRibbonMDIForm
+    public class FiscalNavigatorForm2 : NASA.CONSOFT.WinForms.MinetraMainMenuRibbonMDIForm
     {
         #region FiscalNavigatorForm2() 
 
@@ -49,8 +49,8 @@ namespace NavegadorFiscalWinForms.Forms.Navegador
                     oExecute.ExecuteOption(
                         String.Empty,
                         "" +
-                        LORVAVEX.EVRERA.GLOBAL.gUsuario.Login + " " +
-                        LORVAVEX.EVRERA.GLOBAL.gUsuario.Password + " " +
+                        NASA.PROCNASA.GLOBAL.gUsuario.Login + " " +
+                        NASA.PROCNASA.GLOBAL.gUsuario.Password + " " +
                         option + " " +
                         parameters,
                         System.AppDomain.CurrentDomain.BaseDirectory

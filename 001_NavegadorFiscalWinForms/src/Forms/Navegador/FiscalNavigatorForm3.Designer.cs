@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace NavegadorFiscalWinForms.Forms.Navegador
 {
-    public class FiscalNavigatorForm3 : LORVAVEX.MINETRA.WinForms.MinetraMainMenuRibbonMDIForm
+    public class FiscalNavigatorForm3 : NASA.CONSOFT.WinForms.MinetraMainMenuRibbonMDIForm
     {
         /// <summary>
         /// Required designer variable.
@@ -27,7 +27,7 @@ namespace NavegadorFiscalWinForms.Forms.Navegador
 
                     Execute.OptionKey = option;
                     Execute.ParentForm = this;
-                    Execute.ExecuteOption("", LORVAVEX.PROCNASA.GLOBAL.gUsuario.Login + " " + LORVAVEX.PROCNASA.GLOBAL.gUsuario.Password + " " + option + " " + parameters,
+                    Execute.ExecuteOption("", NASA.PROCNASA.GLOBAL.gUsuario.Login + " " + NASA.PROCNASA.GLOBAL.gUsuario.Password + " " + option + " " + parameters,
                                           AppDomain.CurrentDomain.BaseDirectory);
                 }
                 catch (Exception ex)

@@ -6,20 +6,20 @@ using System.Windows.Forms;
 using System.Threading;
 using System.Diagnostics;
 
-using LORVAVEX.MINETRA.WinForms;
+using NASA.CONSOFT.WinForms;
 using NavegacionFiscalCore.EntityObjects.Procesos;
 using NavegacionFiscalCore.BusinessLayer.Procesos;
 using NavegadorFiscalWinForms.Classes;
-using NavegacionFiscalCore.EntityObjects.CLS_Enums_Info;
-using LORVAVEX.MINETRA.CoreFoundation.eBook.EntityObjects.DefaultBooks;
-using LORVAVEX.MINETRA.CoreFoundation.eBook.BusinessLayer.DefaultBooks;
-using LORVAVEX.PROCNASA.Controls;
+using static NavegacionFiscalCore.EntityObjects.CLS_Enums_Info;
+using NASA.CONSOFT.CoreFoundation.eBook.EntityObjects.DefaultBooks;
+using NASA.CONSOFT.CoreFoundation.eBook.BusinessLayer.DefaultBooks;
+using NASA.PROCNASA.Controls;
 #endregion
 
 
 namespace NavegadorFiscalWinForms.Forms.OpinionCumplimiento
 {
-    public partial class xNFF100022 : LORVAVEX.MINETRA.WinForms.eBookGeneralRibbonForm
+    public partial class xNFF100022 : NASA.CONSOFT.WinForms.eBookGeneralRibbonForm
     {
         #region Properties
         public DocumentSAT DocumentSAT { get; set; }
@@ -155,7 +155,7 @@ namespace NavegadorFiscalWinForms.Forms.OpinionCumplimiento
                 // example "C:\App\Temp\DownloadDocument\Sin RFC\jdoe\" when no company is found.
                 // The trailing backslash makes FileInfo.DirectoryName return this folder itself
                 // when the open-folder button falls back to this text.
-                buttonEditDir.Text = Environment.CurrentDirectory + "\\Temp\\DownloadDocument\\" + RFC + "\\" + LORVAVEX.PROCNASA.GLOBAL.gUsuario.Login + "\\";
+                buttonEditDir.Text = Environment.CurrentDirectory + "\\Temp\\DownloadDocument\\" + RFC + "\\" + NASA.PROCNASA.GLOBAL.gUsuario.Login + "\\";
                 
             }
             catch (Exception ex)

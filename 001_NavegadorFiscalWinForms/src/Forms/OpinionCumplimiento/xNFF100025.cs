@@ -1,12 +1,12 @@
 namespace NavegadorFiscalWinForms.Forms.OpinionCumplimiento
 {
-    using LORVAVEX.MINETRA.WinForms;
+    using NASA.CONSOFT.WinForms;
     using DevExpress.XtraEditors;
     using System;
     using DevExpress.XtraBars;
-    using LORVAVEX.MINETRA.CoreFoundation.ABCP.BusinessLayer;
+    using NASA.CONSOFT.CoreFoundation.ABCP.BusinessLayer;
     using System.Data;
-    using LORVAVEX.MINETRA.WinForms.Common;
+    using NASA.CONSOFT.WinForms.Common;
     using System.Windows.Forms;
     using NavegacionFiscalCore.BusinessLayer;
     using NavegacionFiscalCore.EntityObjects;
@@ -20,7 +20,7 @@ namespace NavegadorFiscalWinForms.Forms.OpinionCumplimiento
     using DevExpress.XtraGrid.Columns;
     using System.ComponentModel;
     using System.Drawing;
-    using NavegacionFiscalCore.EntityObjects.CLS_Enums_Info;
+    using static NavegacionFiscalCore.EntityObjects.CLS_Enums_Info;
 
     /// <summary>
     /// Picks e-mail recipients of type TypeEmail for the template IdPlantilla; the caller must set

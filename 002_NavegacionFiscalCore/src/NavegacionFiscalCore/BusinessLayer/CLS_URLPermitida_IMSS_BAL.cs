@@ -2,10 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using DatabaseAccessLayer;
-using LORVAVEX.EVRERA.DataAccess.DatabaseAccess;
-using LORVAVEX.MINETRA.CoreFoundation.eBook.BusinessLayer;
-using LORVAVEX.MINETRA.CoreFoundation.eBook.EntityObjects;
-using LORVAVEX.MINETRA.CoreFoundation.eBOOK.BusinessLayer;
+using NASA.PROCNASA.DataAccess.DatabaseAccess;
+using NASA.CONSOFT.CoreFoundation.eBook.BusinessLayer;
+using NASA.CONSOFT.CoreFoundation.eBook.EntityObjects;
+using NASA.CONSOFT.CoreFoundation.eBook.BusinessLayer;
 using NavegacionFiscalCore.EntityObjects;
 using NavegacionFiscalCore.DataLayer;
 

@@ -259,7 +259,7 @@ namespace NavegacionFiscalCore.Classes
                                 {
                                     throw new Exception($"No fue posible encontrar al proyecto [{tableValue}] especificado en el Projects.sys");
                                 }
-                                resultado = new NASA.CONSOFT.CoreFoundation.CHK_NET.EntityObjects.CLS_ProjectInfo()
+                                resultado = new NASA.CONSOFT.CoreFoundation.Chk_Net.EntityObjects.CLS_ProjectInfo()
                                 {
                                     EstuderDatabase = curProjInfo.EstuderDatabsase,
                                     PasswordDatabase = curProjInfo.PasswordDatabase,

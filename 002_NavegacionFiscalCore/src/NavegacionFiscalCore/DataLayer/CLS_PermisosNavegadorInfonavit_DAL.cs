@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using LORVAVEX.MINETRA.CoreFoundation.eBOOK.DataLayer;
-using LORVAVEX.MINETRA.CoreFoundation.Common.DataLayer;
+using NASA.CONSOFT.CoreFoundation.eBook.DataLayer;
+using NASA.CONSOFT.CoreFoundation.Common.DataLayer;
 using NavegacionFiscalCore.EntityObjects;
-using LORVAVEX.EVRERA.DataAccess;
-using LORVAVEX.EVRERA.GLOBAL;
+using NASA.PROCNASA.DataAccess;
+using NASA.PROCNASA; using static NASA.PROCNASA.GLOBAL;
 using System.Text;
 
 namespace NavegacionFiscalCore.DataLayer

@@ -1,8 +1,8 @@
 #region Using Directives
-using LORVAVEX.MINETRA.CoreFoundation.Common.DataLayer;
-using LORVAVEX.MINETRA.CoreFoundation.eBOOK.DataLayer;
-using LORVAVEX.PROCNASA.DataAccess;
-using LORVAVEX.PROCNASA.GLOBAL;
+using NASA.CONSOFT.CoreFoundation.Common.DataLayer;
+using NASA.CONSOFT.CoreFoundation.eBook.DataLayer;
+using NASA.PROCNASA.DataAccess;
+using NASA.PROCNASA; using static NASA.PROCNASA.GLOBAL;
 using NavegacionFiscalCore.EntityObjects;
 using NavegacionFiscalCore.Properties;
 using System;
@@ -27,7 +27,7 @@ namespace NavegacionFiscalCore.DataLayer
         /// Stays null when the constructor got an empty connection string; the URL query methods
         /// dereference it without a check.
         /// </summary>
-        private LORVAVEX.MINETRA.CoreFoundation.eBOOK.DataLayer.CLS_MAESTRA maestraDal;
+        private NASA.CONSOFT.CoreFoundation.eBook.DataLayer.CLS_MAESTRA maestraDal;
         public const string BookName = "PermisosNavegador";
         private readonly string headerTableName;
         private readonly string detailTableName;
@@ -49,7 +49,7 @@ namespace NavegacionFiscalCore.DataLayer
             if (!string.IsNullOrEmpty(CONFIG.SystemConnectionString))
             {
                 this.ConnectionString = CONFIG.SystemConnectionString;
-                this.maestraDal = new LORVAVEX.MINETRA.CoreFoundation.eBOOK.DataLayer.CLS_MAESTRA() { ConnectionString = this.ConnectionString };
+                this.maestraDal = new NASA.CONSOFT.CoreFoundation.eBook.DataLayer.CLS_MAESTRA() { ConnectionString = this.ConnectionString };
                 headerTableName = this.maestraDal.GetHeaderTableName(BookName);
                 detailTableName = this.maestraDal.GetDetailTableName(BookName);
             }
@@ -60,7 +60,7 @@ namespace NavegacionFiscalCore.DataLayer
             if (!string.IsNullOrEmpty(connectionString))
             {
                 this.ConnectionString = connectionString;
-                this.maestraDal = new LORVAVEX.MINETRA.CoreFoundation.eBOOK.DataLayer.CLS_MAESTRA() { ConnectionString = this.ConnectionString };
+                this.maestraDal = new NASA.CONSOFT.CoreFoundation.eBook.DataLayer.CLS_MAESTRA() { ConnectionString = this.ConnectionString };
                 headerTableName = this.maestraDal.GetHeaderTableName(BookName);
                 detailTableName = this.maestraDal.GetDetailTableName(BookName);
             }

@@ -4,9 +4,9 @@ using System.Data;
 using System.Linq;
 using NavegacionFiscalCore.EntityObjects;
 using NASA.PROCNASA.DataAccess;
-using NASA.CONSOFT.CoreFoundation.eBOOK.DataLayer;
+using NASA.CONSOFT.CoreFoundation.eBook.DataLayer;
 using NASA.CONSOFT.CoreFoundation.Common.DataLayer;
-using NASA.PROCNASA.GLOBAL;
+using NASA.PROCNASA; using static NASA.PROCNASA.GLOBAL;
 using System.Text;
 
 namespace NavegacionFiscalCore.DataLayer
@@ -20,7 +20,7 @@ namespace NavegacionFiscalCore.DataLayer
     public class CLS_Permisos_DAL
     {
         public string ConnectionString { get; set; }
-        private NASA.CONSOFT.CoreFoundation.eBOOK.DataLayer.CLS_MAESTRA maestraDal = null;
+        private NASA.CONSOFT.CoreFoundation.eBook.DataLayer.CLS_MAESTRA maestraDal = null;
         public const string BookName = "PermisosNavegador";
         private readonly string headerTableName;
         private readonly string detailTableName;
@@ -34,7 +34,7 @@ namespace NavegacionFiscalCore.DataLayer
             if (!string.IsNullOrEmpty(NASA.PROCNASA.GLOBAL.CONFIG.SystemConnectionString))
             {
                 this.ConnectionString = NASA.PROCNASA.GLOBAL.CONFIG.SystemConnectionString;
-                maestraDal = new NASA.CONSOFT.CoreFoundation.eBOOK.DataLayer.CLS_MAESTRA { ConnectionString = ConnectionString };
+                maestraDal = new NASA.CONSOFT.CoreFoundation.eBook.DataLayer.CLS_MAESTRA { ConnectionString = ConnectionString };
                 headerTableName = maestraDal.GetHeaderTableName(BookName);
                 detailTableName = maestraDal.GetDetailTableName(BookName);
             }
@@ -45,7 +45,7 @@ namespace NavegacionFiscalCore.DataLayer
             if (!string.IsNullOrEmpty(connectionString))
             {
                 this.ConnectionString = connectionString;
-                maestraDal = new NASA.CONSOFT.CoreFoundation.eBOOK.DataLayer.CLS_MAESTRA { ConnectionString = ConnectionString };
+                maestraDal = new NASA.CONSOFT.CoreFoundation.eBook.DataLayer.CLS_MAESTRA { ConnectionString = ConnectionString };
                 headerTableName = maestraDal.GetHeaderTableName(BookName);
                 detailTableName = maestraDal.GetDetailTableName(BookName);
             }

@@ -1,7 +1,7 @@
-using LORVAVEX.MINETRA.CoreFoundation.Common.DataLayer;
-using LORVAVEX.MINETRA.CoreFoundation.eBOOK.DataLayer;
-using LORVAVEX.EVRERA.DataAccess;
-using LORVAVEX.EVRERA.GLOBAL;
+using NASA.CONSOFT.CoreFoundation.Common.DataLayer;
+using NASA.CONSOFT.CoreFoundation.eBook.DataLayer;
+using NASA.PROCNASA.DataAccess;
+using NASA.PROCNASA; using static NASA.PROCNASA.GLOBAL;
 using NavegacionFiscalCore.EntityObjects;
 using System;
 using System.Collections;

@@ -2,11 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 
-using LORVAVEX.MINETRA.CoreFoundation.Common.DataLayer;
-using LORVAVEX.MINETRA.CoreFoundation.eBOOK.DataLayer;
+using NASA.CONSOFT.CoreFoundation.Common.DataLayer;
+using NASA.CONSOFT.CoreFoundation.eBook.DataLayer;
 
-using LORVAVEX.PROCNASA.DataAccess;
-using LORVAVEX.PROCNASA.GLOBAL;
+using NASA.PROCNASA.DataAccess;
+using NASA.PROCNASA; using static NASA.PROCNASA.GLOBAL;
 
 using NavegacionFiscalCore.EntityObjects;
 
@@ -34,9 +34,9 @@ namespace NavegacionFiscalCore.DataLayer
 
         public CLS_URLPermisosNavegador_DAL()
         {
-            if (!string.IsNullOrEmpty(LORVAVEX.PROCNASA.GLOBAL.CONFIG.SystemConnectionString))
+            if (!string.IsNullOrEmpty(NASA.PROCNASA.GLOBAL.CONFIG.SystemConnectionString))
             {
-                ConnectionString = LORVAVEX.PROCNASA.GLOBAL.CONFIG.SystemConnectionString;
+                ConnectionString = NASA.PROCNASA.GLOBAL.CONFIG.SystemConnectionString;
                 MaestraDal = new CLS_MAESTRA { ConnectionString = ConnectionString };
                 // The physical table is looked up per book, so queries use the configured name. If
                 // the lookup gives back an empty string, every read returns null and Insert and

@@ -1,9 +1,9 @@
-using LORVAVEX.MINETRA.CoreFoundation.Common.DataLayer;
-using LORVAVEX.MINETRA.CoreFoundation.eBook.EntityObjects;
-using LORVAVEX.MINETRA.CoreFoundation.eBOOK.DataLayer;
-using LORVAVEX.MINETRA.CoreFoundation.eBOOK.BusinessLayer;
-using LORVAVEX.EVRERA.DataAccess;
-using LORVAVEX.EVRERA.GLOBAL;
+using NASA.CONSOFT.CoreFoundation.Common.DataLayer;
+using NASA.CONSOFT.CoreFoundation.eBook.EntityObjects;
+using NASA.CONSOFT.CoreFoundation.eBook.DataLayer;
+using NASA.CONSOFT.CoreFoundation.eBook.BusinessLayer;
+using NASA.PROCNASA.DataAccess;
+using NASA.PROCNASA; using static NASA.PROCNASA.GLOBAL;
 using NavegacionFiscalCore.EntityObjects;
 using System;
 using System.Collections.Generic;
@@ -14,7 +14,7 @@ namespace NavegacionFiscalCore.DataLayer
 {
     internal class CLS_URLPermitida_DAL
     {
-        private LORVAVEX.MINETRA.CoreFoundation.eBOOK.DataLayer.CLS_MAESTRA maestraDal;
+        private NASA.CONSOFT.CoreFoundation.eBook.DataLayer.CLS_MAESTRA maestraDal;
 
         public string ConnectionString { get; set; }
 

@@ -72,6 +72,15 @@ namespace NavegacionFiscalCore.EntityObjects
             Si = 1
         }
 
+        /// <summary>
+        /// How a permission record grants pages: every page, or only the pages ticked for it.
+        /// </summary>
+        public enum TipoPermiso
+        {
+            Total,
+            Personalizado
+        }
+
         public enum TipoURL
         {
             Permitido,

@@ -1,5 +1,5 @@
-using LORVAVEX.MINETRA.CoreFoundation.Estuder.BusinessLayer;
-using LORVAVEX.MINETRA.CoreFoundation.Estuder.EntityObjects;
+using NASA.CONSOFT.CoreFoundation.Estuder.BusinessLayer;
+using NASA.CONSOFT.CoreFoundation.Estuder.EntityObjects;
 using NavegacionFiscalCore.BusinessLayer;
 using NavegacionFiscalCore.EntityObjects;
 using System;
@@ -168,7 +168,7 @@ namespace NavegadorFiscalCore.Classes
             try
             {
                 bitacora = new CLS_BitacoraNavegacion_Info();
-                bitacora.UserName = LORVAVEX.EVRERA.GLOBAL.gUsuario.Login;
+                bitacora.UserName = NASA.PROCNASA.GLOBAL.gUsuario.Login;
                 bitacora.URL = URL;
                 bitacora.FechaRegistro = DateTime.Now;
                 bitacora.Resultado = ProcesoBitacora;

@@ -3,17 +3,17 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using LORVAVEX.MINETRA.CoreFoundation.eBook.BusinessLayer;
-using LORVAVEX.MINETRA.CoreFoundation.eBOOK.BusinessLayer;
-using LORVAVEX.MINETRA.CoreFoundation.eBook.EntityObjects;
-using LORVAVEX.EVRERA.BackgroundTask;
-using LORVAVEX.EVRERA.BusinessLayer;
+using NASA.CONSOFT.CoreFoundation.eBook.BusinessLayer;
+using NASA.CONSOFT.CoreFoundation.eBook.BusinessLayer;
+using NASA.CONSOFT.CoreFoundation.eBook.EntityObjects;
+using NavegacionFiscalCore.BackgroundTask;
+using NASA.PROCNASA.BusinessLayer;
 using EO.WebBrowser;
 using NavegacionFiscalCore.BusinessLayer;
 using NavegacionFiscalCore.DBAccessLayer;
 using NavegacionFiscalCore.EntityObjects;
 using NavegadorFiscalCore.BusinessLayer;
-using LORVAVEX.EVRERA.GLOBAL;
+using NASA.PROCNASA; using static NASA.PROCNASA.GLOBAL;
 
 namespace NavegadorFiscalCore.Classes
 {
@@ -200,7 +200,7 @@ namespace NavegadorFiscalCore.Classes
                 catch (System.Exception) { this.StopAttempts(); throw new System.Exception("No fue posible obtener la FIEL"); }
                 // The stored private key password is decrypted with AES-256 before it is used in
                 // Login.
-                this.Password = LORVAVEX.EVRERA.BusinessLayer.CLS_Encryption.AES256_Decrypt(Fiel.ClavePrivada);
+                this.Password = NASA.PROCNASA.BusinessLayer.CLS_Encryption.AES256_Decrypt(Fiel.ClavePrivada);
                 this.RFC = Fiel.RFC;
 
                 // Without both files, attempts are stopped, because retrying cannot succeed.
@@ -322,15 +322,15 @@ namespace NavegadorFiscalCore.Classes
                 ListURLNavegadorInfo = BAL.GetEntityObjects();
 
                 this.PermisoUsuarioNavegacionBAL = new CLS_PermisosNavegador_BAL();
-                this.PermisoUsuarioNavegacion = PermisoUsuarioNavegacionBAL.GetEntityObject(LORVAVEX.EVRERA.GLOBAL.gUsuario.Iniciales.ToString());
+                this.PermisoUsuarioNavegacion = PermisoUsuarioNavegacionBAL.GetEntityObject(NASA.PROCNASA.GLOBAL.gUsuario.Iniciales.ToString());
 
-                var UsuarioID = LORVAVEX.EVRERA.GLOBAL.gUsuario.ID;
-                var GruposIDS = LORVAVEX.EVRERA.GLOBAL.gUsuario.GroupsIds;
-                var UsuarioPuesto = LORVAVEX.EVRERA.GLOBAL.gUsuario.Puesto;
+                var UsuarioID = NASA.PROCNASA.GLOBAL.gUsuario.ID;
+                var GruposIDS = NASA.PROCNASA.GLOBAL.gUsuario.GroupsIds;
+                var UsuarioPuesto = NASA.PROCNASA.GLOBAL.gUsuario.Puesto;
 
                 // A user with no group list is treated as belonging only to their primary GroupId.
                 if (GruposIDS == null) GruposIDS = new List<int>();
-                if (GruposIDS.Count <= 0) GruposIDS.Add(LORVAVEX.EVRERA.GLOBAL.gUsuario.GroupId);
+                if (GruposIDS.Count <= 0) GruposIDS.Add(NASA.PROCNASA.GLOBAL.gUsuario.GroupId);
                 // A user with no navigator permission record gets null, and no URLs are loaded.
                 if (PermisoUsuarioNavegacion == null) { CallBack.FireEvent(new CLS_BackgroundResponseInfo { StepCustom = "ERROR", MssgError = $"Su usuario no tiene permisos de acceso al Navegador Fiscal.{Environment.NewLine} Favor de contactar a un administrador o soporte técnico." }); return null; }
                 var orderBy = "";

@@ -1,8 +1,8 @@
 using EO.WebBrowser;
 using EO.WebEngine;
-using LORVAVEX.PROCNASA.BackgroundTask;
-using LORVAVEX.PROCNASA.BusinessLayer;
-using LORVAVEX.PROCNASA.Extensions;
+using NavegacionFiscalCore.BackgroundTask;
+using NASA.PROCNASA.BusinessLayer;
+using NASA.PROCNASA.Extensions;
 using NavegacionFiscalCore.BusinessLayer;
 using NavegacionFiscalCore.EntityObjects;
 using System;
@@ -12,11 +12,11 @@ using System.Linq;
 using System.Threading;
 using System.Timers;
 using System.Windows.Forms;
-using LORVAVEX.MINETRA.CoreFoundation.eBOOK.BusinessLayer;
-using LORVAVEX.MINETRA.CoreFoundation.eBook.EntityObjects;
-using LORVAVEX.MINETRA.CoreFoundation.eBook.BusinessLayer;
+using NASA.CONSOFT.CoreFoundation.eBook.BusinessLayer;
+using NASA.CONSOFT.CoreFoundation.eBook.EntityObjects;
+using NASA.CONSOFT.CoreFoundation.eBook.BusinessLayer;
 using NavegacionFiscalCore.Properties;
-using LORVAVEX.PROCNASA.GLOBAL;
+using NASA.PROCNASA; using static NASA.PROCNASA.GLOBAL;
 
 namespace NavegadorFiscalCore.Classes
 {

@@ -1,5 +1,5 @@
 using EO.WebBrowser;
-using NASA.PROCNASA.BackgroundTask;
+using NavegacionFiscalCore.BackgroundTask;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -947,7 +947,7 @@ namespace NavegadorFiscalCore.Classes
                 string Ruta = Path.Combine(Environment.CurrentDirectory, "Temp"); ;
                 if (!Directory.Exists(Ruta))
                     Directory.CreateDirectory(Ruta);
-                NASA.CONSOFT.CoreFoundation.eBOOK.BusinessLayer.CLS_Book BalBook = new NASA.CONSOFT.CoreFoundation.eBOOK.BusinessLayer.CLS_Book();
+                NASA.CONSOFT.CoreFoundation.eBook.BusinessLayer.CLS_Book BalBook = new NASA.CONSOFT.CoreFoundation.eBook.BusinessLayer.CLS_Book();
                 CLS_BookInfo BookInfo = new CLS_BookInfo();
                 BookInfo = BalBook.GetBook("Aud_FielTemporal");
                 NASA.CONSOFT.CoreFoundation.eBook.BusinessLayer.CLS_FileFieldAttachmentBAL BlFiles = new NASA.CONSOFT.CoreFoundation.eBook.BusinessLayer.CLS_FileFieldAttachmentBAL();

@@ -6,11 +6,11 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Threading;
-using LORVAVEX.MINETRA.CoreFoundation.eBOOK.BusinessLayer;
-using LORVAVEX.MINETRA.CoreFoundation.eBook.BusinessLayer;
-using LORVAVEX.MINETRA.CoreFoundation.eBook.EntityObjects;
-using LORVAVEX.EVRERA.BackgroundTask;
-using LORVAVEX.EVRERA.GLOBAL;
+using NASA.CONSOFT.CoreFoundation.eBook.BusinessLayer;
+using NASA.CONSOFT.CoreFoundation.eBook.BusinessLayer;
+using NASA.CONSOFT.CoreFoundation.eBook.EntityObjects;
+using NavegacionFiscalCore.BackgroundTask;
+using NASA.PROCNASA; using static NASA.PROCNASA.GLOBAL;
 using NavegacionFiscalCore.BusinessLayer;
 using NavegacionFiscalCore.EntityObjects;
 

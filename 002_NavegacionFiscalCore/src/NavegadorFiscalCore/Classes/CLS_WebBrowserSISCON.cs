@@ -1,11 +1,11 @@
 using EO.WebBrowser;
 using EO.WebBrowser.DOM;
-using LORVAVEX.MINETRA.CoreFoundation.eBOOK.BusinessLayer;
-using LORVAVEX.MINETRA.CoreFoundation.eBook.BusinessLayer;
-using LORVAVEX.MINETRA.CoreFoundation.eBook.EntityObjects;
-using LORVAVEX.EVRERA.BackgroundTask;
-using LORVAVEX.EVRERA.Extension;
-using LORVAVEX.EVRERA.GLOBAL;
+using NASA.CONSOFT.CoreFoundation.eBook.BusinessLayer;
+using NASA.CONSOFT.CoreFoundation.eBook.BusinessLayer;
+using NASA.CONSOFT.CoreFoundation.eBook.EntityObjects;
+using NavegacionFiscalCore.BackgroundTask;
+using NASA.PROCNASA.Extension;
+using NASA.PROCNASA; using static NASA.PROCNASA.GLOBAL;
 using NavegacionFiscalCore.BusinessLayer;
 using NavegacionFiscalCore.EntityObjects;
 using System;

@@ -2,11 +2,11 @@ using MinetraCore.ExceptionCore;
 using Cryptography.v4.CS;
 using EO.WebBrowser;
 using Zalrevik.Zalrevik_Core.v4;
-using LORVAVEX.MINETRA.CoreFoundation.eBOOK.BusinessLayer;
-using LORVAVEX.MINETRA.CoreFoundation.eBook.BusinessLayer;
-using LORVAVEX.MINETRA.CoreFoundation.eBook.EntityObjects;
-using LORVAVEX.EVRERA.BackgroundTask;
-using LORVAVEX.EVRERA.CONNECTIONS;
+using NASA.CONSOFT.CoreFoundation.eBook.BusinessLayer;
+using NASA.CONSOFT.CoreFoundation.eBook.BusinessLayer;
+using NASA.CONSOFT.CoreFoundation.eBook.EntityObjects;
+using NavegacionFiscalCore.BackgroundTask;
+using NASA.PROCNASA.CONNECTIONS;
 using NavegacionFiscalCore.BusinessLayer;
 using NavegacionFiscalCore.EntityObjects;
 using NavegacionFiscalCore.Properties;
@@ -833,15 +833,15 @@ namespace NavegadorFiscalCore.Classes
                 CLS_URLNavegador_BAL URLNavegadorBAL = new CLS_URLNavegador_BAL();
                 ListURLNavegadorInfo = URLNavegadorBAL.GetEntityObjects();
                 PermisoUsuarioNavegacionBAL = new CLS_PermisosNavegador_BAL();
-                PermisoUsuarioNavegacion = PermisoUsuarioNavegacionBAL.GetEntityObject(LORVAVEX.EVRERA.GLOBAL.gUsuario.Iniciales.ToString());
-                int IdUsuario = LORVAVEX.EVRERA.GLOBAL.gUsuario.ID;
-                List<int> Idgrupos = LORVAVEX.EVRERA.GLOBAL.gUsuario.GroupsIds ?? new List<int>();
+                PermisoUsuarioNavegacion = PermisoUsuarioNavegacionBAL.GetEntityObject(NASA.PROCNASA.GLOBAL.gUsuario.Iniciales.ToString());
+                int IdUsuario = NASA.PROCNASA.GLOBAL.gUsuario.ID;
+                List<int> Idgrupos = NASA.PROCNASA.GLOBAL.gUsuario.GroupsIds ?? new List<int>();
                 //Agregar al id del grupo el grupo del usuario por default
                 if (Idgrupos.Count <= 0)
                 {
-                    Idgrupos.Add(LORVAVEX.EVRERA.GLOBAL.gUsuario.GroupId);
+                    Idgrupos.Add(NASA.PROCNASA.GLOBAL.gUsuario.GroupId);
                 }
-                int IDPuesto = LORVAVEX.EVRERA.GLOBAL.gUsuario.Puesto;
+                int IDPuesto = NASA.PROCNASA.GLOBAL.gUsuario.Puesto;
                 // Without a permission record, the caller gets null and an ERROR event.
                 if (PermisoUsuarioNavegacion == null)
                 {

@@ -1,6 +1,6 @@
 using EO.WebBrowser;
-using LORVAVEX.PROCNASA;
-using LORVAVEX.PROCNASA.BusinessLayer;
+using NASA.PROCNASA;
+using NASA.PROCNASA.BusinessLayer;
 using NavegacionFiscalCore.BackgroundTask;
 using NavegacionFiscalCore.BusinessLayer.Procesos;
 using NavegacionFiscalCore.EntityObjects;
@@ -303,7 +303,7 @@ namespace NavegacionFiscalCore.BusinessLayer.Classes
                         callback.FireEvent(new CLS_BackgroundResponseInfo() { StepCustom = "SHOWLOADING", MssgDet = "Obteniendo URLS", MssgGral = "Por favor espere..." });
 
                     ///Constancia de situacion fiscal
-                    if (CurrentProcess == CLS_Enums_Info.DocumentSAT.ConstanciadeSituacionFiscal)
+                    if (CurrentProcess == CLS_Enums_Info.DocumentSAT.Constancia_de_Situacion_Fiscal)
                     {
 
                         // These values match LinksConstaciaSituacionFiscal. They are copied into
@@ -369,7 +369,7 @@ namespace NavegacionFiscalCore.BusinessLayer.Classes
                 // produce the same file name and write to the same path.
                 string fileDate = string.Format("{0}-{1}-{2}", DateTime.Now.Year, string.Format("{0:00}", DateTime.Now.Month), string.Format("{0:00}", DateTime.Now.Day));
 
-                if (CurrentProcess == CLS_Enums_Info.DocumentSAT.ConstanciadeSituacionFiscal)
+                if (CurrentProcess == CLS_Enums_Info.DocumentSAT.Constancia_de_Situacion_Fiscal)
                 {
                     if (!string.IsNullOrEmpty(FullPath))
                         _fileFullPath = FullPath + "\\ConstanciaSituacionFiscal_" + fileDate + ".pdf";
@@ -521,7 +521,7 @@ namespace NavegacionFiscalCore.BusinessLayer.Classes
         {
             try
             {
-                if (CurrentProcess == CLS_Enums_Info.DocumentSAT.ConstanciadeSituacionFiscal)
+                if (CurrentProcess == CLS_Enums_Info.DocumentSAT.Constancia_de_Situacion_Fiscal)
                 {
                     if (!SessionStarted)
                     {
@@ -891,16 +891,16 @@ namespace NavegacionFiscalCore.BusinessLayer.Classes
         {
             try
             {
-                LORVAVEX.MINETRA.CoreFoundation.eBOOK.BusinessLayer.CLS_Book oBook = new LORVAVEX.MINETRA.CoreFoundation.eBOOK.BusinessLayer.CLS_Book
+                NASA.CONSOFT.CoreFoundation.eBook.BusinessLayer.CLS_Book oBook = new NASA.CONSOFT.CoreFoundation.eBook.BusinessLayer.CLS_Book
                 {
                     ConnectionString = this.ConnectionString
                 };
 
-                LORVAVEX.MINETRA.CoreFoundation.eBook.EntityObjects.CLS_BookInfo oBooksInfo = new LORVAVEX.MINETRA.CoreFoundation.eBook.EntityObjects.CLS_BookInfo();
+                NASA.CONSOFT.CoreFoundation.eBook.EntityObjects.CLS_BookInfo oBooksInfo = new NASA.CONSOFT.CoreFoundation.eBook.EntityObjects.CLS_BookInfo();
 
                 oBooksInfo = oBook.GetBook("Aud_FielTemporal");
 
-                LORVAVEX.MINETRA.CoreFoundation.eBook.BusinessLayer.CLS_FileFieldAttachmentBAL FIile = new LORVAVEX.MINETRA.CoreFoundation.eBook.BusinessLayer.CLS_FileFieldAttachmentBAL() { ConnectionString = this.ConnectionString };
+                NASA.CONSOFT.CoreFoundation.eBook.BusinessLayer.CLS_FileFieldAttachmentBAL FIile = new NASA.CONSOFT.CoreFoundation.eBook.BusinessLayer.CLS_FileFieldAttachmentBAL() { ConnectionString = this.ConnectionString };
 
                 // The certificate and key bytes are read from storage by book id, the "E" type and
                 // FielConfig.Id, not from RutaCertificado or RutaKey.
