@@ -4,11 +4,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 
-namespace NavegadorFiscalCore.Classes
-{
-    public partial class CLS_WebBrowserIMSS : CLS_WebBrowserSAT { public CLS_WebBrowserIMSS(EO.WebBrowser.WebView w, NavegacionFiscalCore.BackgroundTask.CLS_BackgroundCallBack c) : base(w, c) { } }
-    public partial class CLS_WebBrowserCompranet : CLS_WebBrowserSAT { public CLS_WebBrowserCompranet(EO.WebBrowser.WebView w, NavegacionFiscalCore.BackgroundTask.CLS_BackgroundCallBack c) : base(w, c) { } }
-}
 namespace NavegacionFiscalCore.BusinessLayer.Classes
 {
     public partial class CLS_SatWebBase
@@ -37,9 +32,35 @@ namespace NavegacionFiscalCore.BusinessLayer.Classes { public partial class CLS_
     public dynamic ProcessFinished(params object[] a) => null;
     public dynamic ReadFile(params object[] a) => null;
 } }
-namespace NavegadorFiscalCore.Classes { public partial class CLS_WebBrowserCompranet {
-} }
-namespace NavegadorFiscalCore.Classes { public partial class CLS_WebBrowserIMSS {
-} }
 namespace NavegacionFiscalCore.BusinessLayer.Classes { public partial class CLS_WebUtils {
+} }
+namespace NavegacionFiscalCore.EntityObjects.Procesos
+{
+    public partial class CLS_NasaProcess_Info { }
+    public partial class CLS_LorvavexProcess_Info : CLS_NasaProcess_Info { }
+}
+namespace NavegacionFiscalCore.BusinessLayer.Procesos { public partial class CLS_NasaProcess_BAL { } }
+namespace NavegacionFiscalCore.EntityObjects.Procesos { public partial class CLS_LorvavexProcess_Info {
+    public dynamic DESCRIPTION;
+    public dynamic FORM;
+    public dynamic ISAUTO;
+    public dynamic Id;
+    public dynamic MODULE;
+    public dynamic NAME;
+    public dynamic PROCESSID;
+    public dynamic SERVER0;
+    public dynamic SERVER0IP;
+    public dynamic SERVER0PORT;
+} }
+namespace NavegacionFiscalCore.EntityObjects.Procesos { public partial class CLS_NasaProcess_Info {
+    public dynamic DESCRIPTION;
+    public dynamic FORM;
+    public dynamic ISAUTO;
+    public dynamic Id;
+    public dynamic MODULE;
+    public dynamic NAME;
+    public dynamic PROCESSID;
+    public dynamic SERVER0;
+    public dynamic SERVER0IP;
+    public dynamic SERVER0PORT;
 } }

@@ -19,11 +19,6 @@ namespace NavegacionFiscalCore.EntityObjects
     public partial class CLS_Template_Email_DocumentSAT_Info { public List<CLS_Template_Email_DocumentSAT_DETInfo> Detalles; }
     public partial class CLS_Template_Email_DocumentSAT_DETInfo { }
 }
-namespace NavegacionFiscalCore.EntityObjects.Procesos
-{
-    public partial class CLS_NasaProcess_Info { }
-    public partial class CLS_LorvavexProcess_Info : CLS_NasaProcess_Info { }
-}
 namespace NavegacionFiscalCore.BusinessLayer
 {
     public partial class CLS_PermisosNavegador_BAL { }
@@ -45,7 +40,6 @@ namespace NavegacionFiscalCore.BusinessLayer
     public partial class CLS_CentralConfig_BAL { }
     public partial class CLS_ThirdPartyLicensesBAL { }
 }
-namespace NavegacionFiscalCore.BusinessLayer.Procesos { public partial class CLS_NasaProcess_BAL { } }
 namespace NavegacionFiscalCore.DataLayer { public partial class CLS_URLPermitida_IMSS_DAL { } }
 namespace NavegacionFiscalCore.DBAccessLayer { }
 namespace NavegadorFiscalCore.BusinessLayer { }
@@ -124,30 +118,6 @@ namespace NavegacionFiscalCore.EntityObjects { public partial class CLS_FielTemp
 } }
 namespace NavegacionFiscalCore.BusinessLayer { public partial class CLS_GeneralConfig_BAL {
     public dynamic GetGeneralConfigInfo(params object[] a) => null;
-} }
-namespace NavegacionFiscalCore.EntityObjects.Procesos { public partial class CLS_LorvavexProcess_Info {
-    public dynamic DESCRIPTION;
-    public dynamic FORM;
-    public dynamic ISAUTO;
-    public dynamic Id;
-    public dynamic MODULE;
-    public dynamic NAME;
-    public dynamic PROCESSID;
-    public dynamic SERVER0;
-    public dynamic SERVER0IP;
-    public dynamic SERVER0PORT;
-} }
-namespace NavegacionFiscalCore.EntityObjects.Procesos { public partial class CLS_NasaProcess_Info {
-    public dynamic DESCRIPTION;
-    public dynamic FORM;
-    public dynamic ISAUTO;
-    public dynamic Id;
-    public dynamic MODULE;
-    public dynamic NAME;
-    public dynamic PROCESSID;
-    public dynamic SERVER0;
-    public dynamic SERVER0IP;
-    public dynamic SERVER0PORT;
 } }
 namespace NavegacionFiscalCore.EntityObjects { public partial class CLS_PermisosDET_Info {
     public dynamic DescripcionURL;
