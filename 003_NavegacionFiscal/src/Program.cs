@@ -26,11 +26,12 @@ namespace NavegacionFiscal
         [STAThread]
         static void Main()
         {
+            AppDomain.CurrentDomain.FirstChanceException += CurrentDomain_FirstChanceException;
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             // Runs before the form is built because it can end the process.
             LoadMainConfiguration();
-            Application.Run(new xNFM100011());
+            Application.Run(new FiscalNavigatorForm3());
         }
 
         private static void LoadMainConfiguration()
@@ -90,6 +91,7 @@ namespace NavegacionFiscal
                                     _Execute.ParameterList.Add(Args[i]);
                                 }
                             }
+                            CheckWorkingDirectory(_Execute.ParameterList);
                             _Execute.ExecuteOption();
                             // Exit after the action so the main window does not open.
                             Environment.Exit(0);

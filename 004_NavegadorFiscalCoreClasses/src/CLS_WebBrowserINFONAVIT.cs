@@ -677,7 +677,7 @@ namespace NavegadorFiscalCore.Classes
                     // any permitted row; this is a substring match, so a longer URL under a
                     // permitted prefix also passes.
                     var rows = (from row in dtURLSPermitidas.Rows.Cast<DataRow>()
-                                where (URL.Contains(row["urlprincipal"].ToString()) || URL.Contains(row["urlfinal"].ToString()))
+                                where ((!string.IsNullOrWhiteSpace(row["urlprincipal"].ToString()) && URL.Contains(row["urlprincipal"].ToString())) || (!string.IsNullOrWhiteSpace(row["urlfinal"].ToString()) && URL.Contains(row["urlfinal"].ToString())))
                                 select row).ToList();
 
                     if (rows.Count > 0)

@@ -204,54 +204,54 @@ namespace NavegadorFiscalWinForms.Classes
                     case "NFN":
                         break;
                     case "NFÑ":
-                        PerformForm(new xNFC170010());
+                        PerformForm(new CredentialsBrowserForm());
                         break;
                     case "NFO":
                         // With no extra parameter this option opens nothing and still returns
                         // success.
                         if (ParameterList != null && ParameterList.Count > 0)
                         {
-                            // Stays BROWSER_ADVISE when the portal name is not recognised.
-                            NavegacionFiscalCore.EntityObjects.CLS_Enums_Info.TypeBrowser _TypeBrowser = NavegacionFiscalCore.EntityObjects.CLS_Enums_Info.TypeBrowser.BROWSER_ADVISE;
+                            // Stays NINGUNO when the portal name is not recognised.
+                            NavegacionFiscalCore.EntityObjects.CLS_Enums_Info.TypeBrowser _TypeBrowser = NavegacionFiscalCore.EntityObjects.CLS_Enums_Info.TypeBrowser.NINGUNO;
 
                             
                             switch (ParameterList[0].Trim().ToUpper().ToString())
                             {
                                 case "SAT":
-                                    _TypeBrowser = NavegacionFiscalCore.EntityObjects.CLS_Enums_Info.TypeBrowser.BROWSER_SAT;
+                                    _TypeBrowser = NavegacionFiscalCore.EntityObjects.CLS_Enums_Info.TypeBrowser.SAT;
                                     break;
                                 case "INFONAVIT":
-                                    _TypeBrowser = NavegacionFiscalCore.EntityObjects.CLS_Enums_Info.TypeBrowser.BROWSER_INFONAVIT;
+                                    _TypeBrowser = NavegacionFiscalCore.EntityObjects.CLS_Enums_Info.TypeBrowser.INFONAVIT;
                                     break;
                                 case "IMSS":
-                                    _TypeBrowser = NavegacionFiscalCore.EntityObjects.CLS_Enums_Info.TypeBrowser.BROWSER_IMSS;
+                                    _TypeBrowser = NavegacionFiscalCore.EntityObjects.CLS_Enums_Info.TypeBrowser.IMSS;
                                     break;
                                 case "COFEPRIS":
-                                    _TypeBrowser = NavegacionFiscalCore.EntityObjects.CLS_Enums_Info.TypeBrowser.BROWSER_COFEPRIS;
+                                    _TypeBrowser = NavegacionFiscalCore.EntityObjects.CLS_Enums_Info.TypeBrowser.COFEPRIS;
                                     break;
                                 case "VUCEM":
-                                    _TypeBrowser = NavegacionFiscalCore.EntityObjects.CLS_Enums_Info.TypeBrowser.BROWSER_VUCEM;
+                                    _TypeBrowser = NavegacionFiscalCore.EntityObjects.CLS_Enums_Info.TypeBrowser.VUCEM;
                                     break;
                                 case "FUNCIONPUBLICA":
-                                    _TypeBrowser = NavegacionFiscalCore.EntityObjects.CLS_Enums_Info.TypeBrowser.BROWSER_FUNCIONPUBLICA;
+                                    _TypeBrowser = NavegacionFiscalCore.EntityObjects.CLS_Enums_Info.TypeBrowser.FUNCIONPUBLICA;
                                     break;
                                 case "MANUAL":
-                                    _TypeBrowser = NavegacionFiscalCore.EntityObjects.CLS_Enums_Info.TypeBrowser.BROWSER_DOCUMENTO;
+                                    _TypeBrowser = NavegacionFiscalCore.EntityObjects.CLS_Enums_Info.TypeBrowser.MANUAL;
                                     break;
                                 case "SIPREDI":
-                                    _TypeBrowser = NavegacionFiscalCore.EntityObjects.CLS_Enums_Info.TypeBrowser.BROWSER_SIPREDI;
+                                    _TypeBrowser = NavegacionFiscalCore.EntityObjects.CLS_Enums_Info.TypeBrowser.SIPREDI;
                                     break;
                                 case "PROCURA":
-                                    _TypeBrowser = NavegacionFiscalCore.EntityObjects.CLS_Enums_Info.TypeBrowser.BROWSER_PROCURA;
+                                    _TypeBrowser = NavegacionFiscalCore.EntityObjects.CLS_Enums_Info.TypeBrowser.PROCURA;
                                     break;
                                 case "SISCON":
-                                    _TypeBrowser = NavegacionFiscalCore.EntityObjects.CLS_Enums_Info.TypeBrowser.BROWSER_SISCON;
+                                    _TypeBrowser = NavegacionFiscalCore.EntityObjects.CLS_Enums_Info.TypeBrowser.SISCON;
                                     break;
                                 case "COMPRANET":
-                                    _TypeBrowser = NavegacionFiscalCore.EntityObjects.CLS_Enums_Info.TypeBrowser.BROWSER_COMPRANET;
+                                    _TypeBrowser = NavegacionFiscalCore.EntityObjects.CLS_Enums_Info.TypeBrowser.COMPRANET;
                                     break;
                                 case "PEMEX":
-                                    _TypeBrowser = NavegacionFiscalCore.EntityObjects.CLS_Enums_Info.TypeBrowser.BROWSER_PEMEXPROVEEDORES;
+                                    _TypeBrowser = NavegacionFiscalCore.EntityObjects.CLS_Enums_Info.TypeBrowser.PEMEX;
                                     break;
                                 default:
                                     break;
@@ -530,7 +530,7 @@ namespace NavegadorFiscalWinForms.Classes
         }
 
         /// <summary>
-        /// The first parameter picks the document, "0" for CSF and "1" for account statement. The
+        /// The first parameter picks the document, "0" for CSF and "1" for the compliance opinion. The
         /// second picks deletion, "0" or "1". Any other value or a missing one keeps the defaults,
         /// CSF and no deletion.
         /// </summary>
@@ -538,17 +538,17 @@ namespace NavegadorFiscalWinForms.Classes
         {
             try
             {
-                CLS_Enums_Info.DocumentSAT _DocumentSAT = CLS_Enums_Info.DocumentSAT.CSF;
-                CLS_Enums_Info.DeleteDocument _DeleteDocument = CLS_Enums_Info.DeleteDocument.NO;
+                CLS_Enums_Info.DocumentSAT _DocumentSAT = CLS_Enums_Info.DocumentSAT.Constancia_de_Situacion_Fiscal;
+                CLS_Enums_Info.DeleteDocument _DeleteDocument = CLS_Enums_Info.DeleteDocument.No;
                 if (m_ParameterList != null && m_ParameterList.Count > 0)
                 {
                     if (m_ParameterList[0] == "0")
                     {
-                        _DocumentSAT = CLS_Enums_Info.DocumentSAT.CSF;
+                        _DocumentSAT = CLS_Enums_Info.DocumentSAT.Constancia_de_Situacion_Fiscal;
                     }
                     else if (m_ParameterList[0] == "1")
                     {
-                        _DocumentSAT = CLS_Enums_Info.DocumentSAT.ESTADO_CUENTA;
+                        _DocumentSAT = CLS_Enums_Info.DocumentSAT.Opinion_de_Cumplimiento_de_obligaciones_Fiscales;
                     }
                 }
 
@@ -556,11 +556,11 @@ namespace NavegadorFiscalWinForms.Classes
                 {
                     if (m_ParameterList[1] == "0")
                     {
-                        _DeleteDocument = CLS_Enums_Info.DeleteDocument.NO;
+                        _DeleteDocument = CLS_Enums_Info.DeleteDocument.No;
                     }
                     else if (m_ParameterList[1] == "1")
                     {
-                        _DeleteDocument = CLS_Enums_Info.DeleteDocument.SI;
+                        _DeleteDocument = CLS_Enums_Info.DeleteDocument.Si;
                     }
                 }
 

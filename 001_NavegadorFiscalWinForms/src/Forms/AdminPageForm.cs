@@ -261,9 +261,7 @@ namespace NavegadorFiscalWinForms.Forms
                 // The COMPRANET tab is backed by the drPROCURA and PROCURAtreeList names, so those
                 // names do not match the section value.
                 drPROCURA = Data.Select($"Seccion='{CLS_Enums_Info.TypeBrowser.COMPRANET}'");
-                // This filters on TypeBrowser.SISCONNET, while Relation and GetTreelist switch on
-                // CatalogoURL.SISCONT. The two enums are matched separately.
-                drSISCON = Data.Select($"Seccion='{CLS_Enums_Info.TypeBrowser.SISCONNET}'");
+                drSISCON = Data.Select($"Seccion='{CLS_Enums_Info.TypeBrowser.SISCON}'");
                 drPEMEX = Data.Select($"Seccion='{CLS_Enums_Info.TypeBrowser.PEMEX}'");
 
                 this.SATtreeList.DataSource = ToDataTable(drSAT, Data);
@@ -388,7 +386,7 @@ namespace NavegadorFiscalWinForms.Forms
                         drOptions = drPROCURA;
                         treeList = PROCURAtreeList;
                         break;
-                    case CLS_Enums_Info.CatalogoURL.SISCONT:
+                    case CLS_Enums_Info.CatalogoURL.SISCON:
                         drOptions = drSISCON;
                         treeList = SISCONtreeList;
                         break;
@@ -495,7 +493,7 @@ namespace NavegadorFiscalWinForms.Forms
                     return SIPREDItreeList;
                 case CLS_Enums_Info.CatalogoURL.COMPRANET:
                     return PROCURAtreeList;
-                case CLS_Enums_Info.CatalogoURL.SISCONT:
+                case CLS_Enums_Info.CatalogoURL.SISCON:
                     return SISCONtreeList;
                 case CLS_Enums_Info.CatalogoURL.PEMEX:
                     return PEMEXtreeList;

@@ -77,13 +77,13 @@ namespace NavegadorFiscalWinForms.Forms
                 switch (ConfiguracionPermisostabPane.SelectedPage.TabIndex)
                 {
                     case 0:
-                         _Type = CLS_Enums_Info.PermissionType.USUARIO;
+                         _Type = CLS_Enums_Info.PermissionType.User;
                         break;
                     case 1:
-                        _Type = CLS_Enums_Info.PermissionType.GRUPO;
+                        _Type = CLS_Enums_Info.PermissionType.Group;
                         break;
                     case 2:
-                         _Type = CLS_Enums_Info.PermissionType.PUESTO;
+                         _Type = CLS_Enums_Info.PermissionType.stand;
                         break;
                 }
                 NavigationPermissionsForm _frmConfiguración_de_Permisos = new NavigationPermissionsForm(_Type);
@@ -133,17 +133,17 @@ namespace NavegadorFiscalWinForms.Forms
                     // NUM_DOC is read as text and then converted, so an empty or non-numeric value
                     // throws a FormatException, which the outer handler reports.
                     _ID_PERMISO = Convert.ToInt32(((DataRowView) UsuariogridView.GetRow(_SelectedUsuario_Rows[0])).Row["NUM_DOC"].ToString());
-                    _Type = CLS_Enums_Info.PermissionType.USUARIO;
+                    _Type = CLS_Enums_Info.PermissionType.User;
                 }
                 if (_SelectedGrupo_Rows.Length != 0)
                 {
                     _ID_PERMISO = Convert.ToInt32(((DataRowView) GrupogridView.GetRow(_SelectedGrupo_Rows[0])).Row["NUM_DOC"].ToString());
-                    _Type = CLS_Enums_Info.PermissionType.GRUPO;
+                    _Type = CLS_Enums_Info.PermissionType.Group;
                 }
                 if (_SelectedPuesto_Rows.Length != 0)
                 {
                     _ID_PERMISO = Convert.ToInt32(((DataRowView) PuestogridView.GetRow(_SelectedPuesto_Rows[0])).Row["NUM_DOC"].ToString());
-                    _Type = CLS_Enums_Info.PermissionType.PUESTO;
+                    _Type = CLS_Enums_Info.PermissionType.stand;
                 }
                 NavigationPermissionsForm _frmConfiguración_de_Permisos = new NavigationPermissionsForm(_Type,_ID_PERMISO);
                 _frmConfiguración_de_Permisos.ShowDialog();
@@ -213,10 +213,9 @@ namespace NavegadorFiscalWinForms.Forms
                         // and the site rules are cleared. For groups and positions the
                         // housing-fund call comes first.
                         this._PermisosNavegadorBAL.DeleteLogic(_ID_PERMISO);
-                        // The housing-fund call takes the permission number in the first position
-                        // here. The group and position loops pass their table ID in the second or
-                        // third position and leave the others at zero.
-                        _bal_prmosinfonavit.ActPermInfonavitbyIds(_ID_PERMISO, 0, 0);
+                        // The housing-fund call takes the user's table ID in the first position, as
+                        // the group and position loops pass theirs in the second or third.
+                        _bal_prmosinfonavit.ActPermInfonavitbyIds(_iduser, 0, 0);
                         DeleteFullByIdUsuario(_iduser);
                     }
 
@@ -304,7 +303,7 @@ namespace NavegadorFiscalWinForms.Forms
                 bEnableEvents = false;
                 Cursor = Cursors.WaitCursor;
                 int _ID_PERMISO = 0;
-                CLS_Enums_Info.TypePermition _Type = CLS_Enums_Info.TypePermition.TODOS;
+                CLS_Enums_Info.TypePermition _Type = CLS_Enums_Info.TypePermition.NINGUNO;
                 int[] _SelectedUsuario_Rows = UsuariogridView.GetSelectedRows();
                 int[] _SelectedGrupo_Rows = GrupogridView.GetSelectedRows();
                 int[] _SelectedPuesto_Rows = PuestogridView.GetSelectedRows();

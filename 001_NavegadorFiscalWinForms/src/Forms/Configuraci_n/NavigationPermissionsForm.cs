@@ -222,7 +222,7 @@ namespace NavegadorFiscalWinForms.Forms.Configuración
                 this.Cursor = Cursors.WaitCursor;
 
                 FormNameBarStaticItem.Caption = this.Name;
-                LoadingSplash = new CTRL_LoadingSplash(this, HorzAlignment.Default, CLS_Enums_Info.TypeBrowser.None);
+                LoadingSplash = new CTRL_LoadingSplash(this, HorzAlignment.Default, CLS_Enums_Info.TypeBrowser.NINGUNO);
                 callBack = new CLS_BackgroundCallBack();
                 callBack.GralCallBack += new EventHandler<CLS_BackgroundResponse>(CallBack_GralCallBack);
                 _PermisosNavegador_BAL = new CLS_PermisosNavegador_BAL();
@@ -262,15 +262,15 @@ namespace NavegadorFiscalWinForms.Forms.Configuración
         {
             switch (permissionType)
             {
-                case CLS_Enums_Info.PermissionType.Usuario:
+                case CLS_Enums_Info.PermissionType.User:
                     TipoPermisocomboBoxEdit.SelectedIndex = 0;
                     SetingUserValues();
                     break;
-                case CLS_Enums_Info.PermissionType.Grupos:
+                case CLS_Enums_Info.PermissionType.Group:
                     TipoPermisocomboBoxEdit.SelectedIndex = 1;
                     SetinggroupValues();
                     break;
-                case CLS_Enums_Info.PermissionType.Puestos:
+                case CLS_Enums_Info.PermissionType.stand:
                     TipoPermisocomboBoxEdit.SelectedIndex = 2;
                     SetingStandValues();
 
@@ -303,8 +303,8 @@ namespace NavegadorFiscalWinForms.Forms.Configuración
                 // for an empty choice.
                 LoadPermisosInfonavit();
             }
-            // The combo index maps to the enum by adding one: index 0, 1, 2 become Usuario,
-            // Grupos, Puestos, so the enum values and the combo item order must stay aligned. This
+            // The combo index maps to the enum by adding one: index 0, 1, 2 become User,
+            // Group, stand, so the enum values and the combo item order must stay aligned. This
             // runs for both directions, so going back also rewrites permissionType.
             permissionType=(CLS_Enums_Info.PermissionType)(TipoPermisocomboBoxEdit.SelectedIndex+1);
         }
@@ -339,27 +339,27 @@ namespace NavegadorFiscalWinForms.Forms.Configuración
         /// </summary>
         private void UsuariocomboBoxEdit_Click(object sender, EventArgs e)
         {
-            CLS_Enums_Info.TypePermition typePermition = CLS_Enums_Info.TypePermition.None;
+            CLS_Enums_Info.TypePermition typePermition = CLS_Enums_Info.TypePermition.NINGUNO;
             switch (TipoPermisocomboBoxEdit.SelectedIndex)
             {
                 case 0:
                     GetUsuarios();
-                    typePermition = CLS_Enums_Info.TypePermition.Usuario;
+                    typePermition = CLS_Enums_Info.TypePermition.USUARIO;
                     break;
                 case 1:
                     GetGrupos();
-                    typePermition = CLS_Enums_Info.TypePermition.Grupo;
+                    typePermition = CLS_Enums_Info.TypePermition.GRUPO;
                     break;
                 case 2:
                     GetPuestos();
-                    typePermition = CLS_Enums_Info.TypePermition.Puesto;
+                    typePermition = CLS_Enums_Info.TypePermition.PUESTO;
                     break;
                 default:
                     break;
             }
-            // Lookup is by name, so two entries with the same name share one header record. If the
-            // help dialog was cancelled, the name from any earlier selection is used.
-            _PermisosNavegador_Info = _PermisosNavegador_BAL.GetEntityObject(_Nombre);
+            // Lookup is by key. If the help dialog was cancelled, the key from any earlier
+            // selection is used.
+            _PermisosNavegador_Info = _PermisosNavegador_BAL.GetEntityObject(_Clave);
             if (_PermisosNavegador_Info != null)
                 AccesoTotalcheckEdit.Checked = _PermisosNavegador_Info.Permiso == "Total" ? true : false;
             else
@@ -601,7 +601,7 @@ namespace NavegadorFiscalWinForms.Forms.Configuración
                     UsuariocomboBoxEdit.EditValue = dataRows[0]["Login"].ToString();
                     _Clave = dataRows[0]["inicpw"].ToString();
                     _Nombre = dataRows[0]["nombrepw"].ToString();
-                    _Tipo = CLS_Enums_Info.TypePermition.Usuario.ToString();
+                    _Tipo = CLS_Enums_Info.TypePermition.USUARIO.ToString();
                     _IdUsuarioMinetra = Convert.ToInt32(dataRows[0]["id"].ToString());
                     _IdPuesto = 0;
                     _IdGrupoMinetra = 0;
@@ -625,7 +625,7 @@ namespace NavegadorFiscalWinForms.Forms.Configuración
                     UsuariocomboBoxEdit.EditValue = dataRows[0]["GROUP_NAME"].ToString();
                     _Clave = dataRows[0]["GROUP_NAME"].ToString();
                     _Nombre = dataRows[0]["GROUP_DESCRIPTION"].ToString();
-                    _Tipo = CLS_Enums_Info.TypePermition.Grupo.ToString();
+                    _Tipo = CLS_Enums_Info.TypePermition.GRUPO.ToString();
                     _IdUsuarioMinetra = 0;
                     _IdPuesto = 0;
                     _IdGrupoMinetra = Convert.ToInt32(dataRows[0]["id"].ToString());
@@ -649,7 +649,7 @@ namespace NavegadorFiscalWinForms.Forms.Configuración
                     UsuariocomboBoxEdit.EditValue = dataRows[0]["CVEPUESS"].ToString();
                     _Clave = dataRows[0]["CVEPUESS"].ToString();
                     _Nombre = dataRows[0]["DESPUESS"].ToString();
-                    _Tipo = CLS_Enums_Info.TypePermition.Puesto.ToString();
+                    _Tipo = CLS_Enums_Info.TypePermition.PUESTO.ToString();
                     _IdUsuarioMinetra = 0;
                     _IdPuesto = Convert.ToInt32(dataRows[0]["id"].ToString());
                     _IdGrupoMinetra = 0;

@@ -223,21 +223,21 @@ namespace NavegadorFiscalWinForms.Forms.Navegador
         }
 
         /// <summary>
-        /// Checks the IMSS fields required by the current login type. PASS_USER needs certificate,
-        /// user and password. PFX_KEY needs the same plus the key file. Any other enum value
+        /// Checks the IMSS fields required by the current login type. PFX needs certificate,
+        /// user and password. CERKEY needs the same plus the key file. Any other enum value
         /// returns false, so the form reports missing fields.
         /// </summary>
         private bool ValidFields()
         {
             switch (TipoLogeoImss)
             {
-                case CLS_CredencialesInfonavit_Info.TipoLogeoImss.PASS_USER:
+                case CLS_CredencialesInfonavit_Info.TipoLogeoImss.PFX:
                     if (!string.IsNullOrWhiteSpace(CertificatePFXbuttonEdit.Text) &&
                         !string.IsNullOrWhiteSpace(UsertextEdit.Text) &&
                         !string.IsNullOrWhiteSpace(PasstextEdit.Text))
                         return true;
                     break;
-                case CLS_CredencialesInfonavit_Info.TipoLogeoImss.PFX_KEY:
+                case CLS_CredencialesInfonavit_Info.TipoLogeoImss.CERKEY:
                     if (!string.IsNullOrWhiteSpace(CertificatePFXbuttonEdit.Text) &&
                         !string.IsNullOrWhiteSpace(KeybuttonEdit.Text) &&
                         !string.IsNullOrWhiteSpace(PasstextEdit.Text) &&
@@ -262,14 +262,14 @@ namespace NavegadorFiscalWinForms.Forms.Navegador
         private void CertificatePFXbuttonEdit_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
             string reportName = "";
-            // The file filter follows the login type: PASS_USER asks for a .pfx and PFX_KEY asks
+            // The file filter follows the login type: PFX asks for a .pfx and CERKEY asks
             // for a .cer. For any other type no dialog opens and reportName stays empty, so the
             // editor keeps its text.
-            if (TipoLogeoImss == CLS_CredencialesInfonavit_Info.TipoLogeoImss.PASS_USER)
+            if (TipoLogeoImss == CLS_CredencialesInfonavit_Info.TipoLogeoImss.PFX)
             {
                 reportName = CLS_FileAccess.PerformOpenFileDialog("Cargar archivos", "Archivo cer (*.pfx)|*.pfx", ".pfx");
             }
-            else if(TipoLogeoImss == CLS_CredencialesInfonavit_Info.TipoLogeoImss.PFX_KEY)
+            else if(TipoLogeoImss == CLS_CredencialesInfonavit_Info.TipoLogeoImss.CERKEY)
             {
                 reportName = CLS_FileAccess.PerformOpenFileDialog("Cargar archivos", "Archivo cer (*.cer)|*.cer", ".cer");
             }

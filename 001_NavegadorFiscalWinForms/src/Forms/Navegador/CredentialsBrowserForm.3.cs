@@ -344,9 +344,9 @@ namespace NavegadorFiscalWinForms.Forms.Navegador
             {
                 
 
-                // The key file is read only for CER_KEY logins. Otherwise MyCert.KeyFile keeps its
+                // The key file is read only for CERKEY logins. Otherwise MyCert.KeyFile keeps its
                 // default, and that default is what RutaKey receives below.
-                if (TipoLogeoImss == CLS_CredencialesInfonavit_Info.TipoLogeoImss.CER_KEY)
+                if (TipoLogeoImss == CLS_CredencialesInfonavit_Info.TipoLogeoImss.CERKEY)
                     MyCert.KeyFile = KeybuttonEdit.Text;
                 MyCert.CetificateFile = CertificatePFXbuttonEdit.Text;
                 MyCert.Password =  NASA.PROCNASA.Funciones.Codifica_(PasstextEdit.Text);
@@ -368,10 +368,10 @@ namespace NavegadorFiscalWinForms.Forms.Navegador
                     MyBookE = MyBookBal.GetBook("FielTemporal_Navegador");
                     var AdjunBALE = new CLS_FileFieldAttachmentBAL();
                     #endregion
-                    // CER_KEY uploads both the certificate and the key. Any other login type
+                    // CERKEY uploads both the certificate and the key. Any other login type
                     // uploads only the certificate file. The upload results are not checked, so
                     // the record is saved either way.
-                    if (TipoLogeoImss == CLS_CredencialesInfonavit_Info.TipoLogeoImss.CER_KEY)
+                    if (TipoLogeoImss == CLS_CredencialesInfonavit_Info.TipoLogeoImss.CERKEY)
                     {
                         AdjunBALE.UploadFile(MyBookE.Id, "E", ExpId, "RutaCertificado", "NASA", MyCert.CetificateFile.ToString());
                         AdjunBALE.UploadFile(MyBookE.Id, "E", ExpId, "RutaKey", "NASA", MyCert.KeyFile.ToString());
@@ -440,13 +440,13 @@ namespace NavegadorFiscalWinForms.Forms.Navegador
         #region  SAT
 
         /// <summary>
-        /// CER_KEY shows the .cer/.key fields and hides the PFX field, and USER_PASS does the
+        /// CERKEY shows the .cer/.key fields and hides the PFX field, and PFX does the
         /// reverse. Any other value leaves visibility unchanged.
         /// </summary>
         private void HideControlSAT(NavegacionFiscalCore.EntityObjecs.CLS_CredencialesInfonavit_Info.TipoLogeoImss TipoLogeoImss)
         {
 
-            if (TipoLogeoImss == NavegacionFiscalCore.EntityObjecs.CLS_CredencialesInfonavit_Info.TipoLogeoImss.CER_KEY)
+            if (TipoLogeoImss == NavegacionFiscalCore.EntityObjecs.CLS_CredencialesInfonavit_Info.TipoLogeoImss.CERKEY)
             {
                 TxtCerlayoutControlItem.Visibility = LayoutVisibility.Always;
                 TxtKeylayoutControlItem.Visibility = LayoutVisibility.Always;
@@ -454,7 +454,7 @@ namespace NavegadorFiscalWinForms.Forms.Navegador
                 emptySpaceItem11.Visibility = LayoutVisibility.Always;
                 TxtPfxlayoutControlItem.Visibility = LayoutVisibility.Never;
             }
-            if (TipoLogeoImss == NavegacionFiscalCore.EntityObjecs.CLS_CredencialesInfonavit_Info.TipoLogeoImss.USER_PASS)
+            if (TipoLogeoImss == NavegacionFiscalCore.EntityObjecs.CLS_CredencialesInfonavit_Info.TipoLogeoImss.PFX)
             {
                 TxtCerlayoutControlItem.Visibility = LayoutVisibility.Never;
                 TxtKeylayoutControlItem.Visibility = LayoutVisibility.Never;

@@ -108,7 +108,7 @@ namespace NavegadorFiscalWinForms.Forms.Navegador
 
             this.Text = "Configuración de Credenciales de Accesos";
             
-            this.Load += new System.EventHandler(this.xNFC170010_Load);
+            this.Load += new System.EventHandler(this.CredentialsBrowserForm_Load);
             ((System.ComponentModel.ISupportInitialize)(this.RibbonControl)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ClientPanel)).EndInit();
             this.ClientPanel.ResumeLayout(false);

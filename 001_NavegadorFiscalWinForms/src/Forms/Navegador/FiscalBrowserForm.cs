@@ -102,8 +102,8 @@ namespace NavegadorFiscalWinForms.Forms.Navegador
                     case TypeBrowser.SISCON:
                         WebViewBase = new CLS_WebBrowserSISCON(BaseWebView, callBack); 
                         break;
-                    case TypeBrowser.Compranet:
-                        WebViewBase = new CLS_WebBrowserCompranet(BaseWebView, callBack);
+                    case TypeBrowser.COMPRANET:
+                        WebViewBase = new CLS_WebBrowserProcura(BaseWebView, callBack);
                         break;
                     case TypeBrowser.PEMEX:
                         WebViewBase = new CLS_WebBrowserPEMEX1(BaseWebView, callBack);
@@ -513,7 +513,7 @@ namespace NavegadorFiscalWinForms.Forms.Navegador
                 case TypeBrowser.FUNCIONPUBLICA:
                     BasewebControl.BackgroundImage = Properties.Resources.BackgGoundFuncionPublica;
                     break;
-                case TypeBrowser.Compranet:
+                case TypeBrowser.COMPRANET:
                     BasewebControl.BackgroundImage = Properties.Resources.BackgGoundCompranet_procura;
                     break;
                 case TypeBrowser.SISCON:
@@ -597,7 +597,7 @@ namespace NavegadorFiscalWinForms.Forms.Navegador
                     DataRow drRes = Ayuda.drRes;
                     return drRes;
                 }
-                if (NombreAyuda == "Ayuda SIPREDI")
+                if (NombreAyuda == "Ayuda SIPREDI" || NombreAyuda == "Ayuda PEMEX")
                 {
                     var Ayuda = new NavegadorFiscalWinForms.Forms.Navegador.xNFN430010() { dt = dtAyuda, FiltroAyuda = FiltroAyuda, NombreAyuda = NombreAyuda, FieldName1 = FieldName1, Caption1 = Caption1, FieldName2 = FieldName2, Caption2 = Caption2, FieldName3 = FieldName3, Caption3 = Caption3, FieldName4 = FieldName4, Caption4 = Caption4 };
                     Ayuda.ShowDialog();

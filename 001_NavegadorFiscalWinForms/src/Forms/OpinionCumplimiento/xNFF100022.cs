@@ -148,9 +148,10 @@ namespace NavegadorFiscalWinForms.Forms.OpinionCumplimiento
                     RazonSocial = "Sin Razon social";
                     RFC = "Sin RFC";
                 }
-                // This selection runs after the items are filled; setting index 0 on an empty list
-                // would not select anything.
-                comboBoxEditdDocument.SelectedIndex = 0;
+                // This selection runs after the items are filled; the document and delete choice
+                // passed by the caller are shown.
+                comboBoxEditdDocument.SelectedIndex = (int)DocumentSAT;
+                checkEditEliminar.Checked = DeleteDocument == DeleteDocument.Si;
                 // The default folder is "<current dir>\Temp\DownloadDocument\<RFC>\<login>\", for
                 // example "C:\App\Temp\DownloadDocument\Sin RFC\jdoe\" when no company is found.
                 // The trailing backslash makes FileInfo.DirectoryName return this folder itself
@@ -249,13 +250,13 @@ namespace NavegadorFiscalWinForms.Forms.OpinionCumplimiento
                 // the enum's numeric value only while DocumentSAT members are numbered 0, 1, ...
                 // in declaration order. If neither branch matches, DocumentSAT keeps whatever
                 // value it had before.
-                if (comboBoxEditdDocument.SelectedIndex == Convert.ToInt32(DocumentSAT.OpinionCumplimiento))
+                if (comboBoxEditdDocument.SelectedIndex == Convert.ToInt32(DocumentSAT.Opinion_de_Cumplimiento_de_obligaciones_Fiscales))
                 {
-                    DocumentSAT = DocumentSAT.OpinionCumplimiento;
+                    DocumentSAT = DocumentSAT.Opinion_de_Cumplimiento_de_obligaciones_Fiscales;
                 }
-                if (comboBoxEditdDocument.SelectedIndex == Convert.ToInt32(DocumentSAT.ConstanciaDeSituacionFiscla))
+                if (comboBoxEditdDocument.SelectedIndex == Convert.ToInt32(DocumentSAT.Constancia_de_Situacion_Fiscal))
                 {
-                    DocumentSAT = DocumentSAT.ConstanciaDeSituacionFiscla;
+                    DocumentSAT = DocumentSAT.Constancia_de_Situacion_Fiscal;
                 }
                 
                 DowloadBAL.SetIsAuto(false);
@@ -288,13 +289,13 @@ namespace NavegadorFiscalWinForms.Forms.OpinionCumplimiento
                     return;
                 }
 
-                if (comboBoxEditdDocument.SelectedIndex == Convert.ToInt32(DocumentSAT.OpinionCumplimiento))
+                if (comboBoxEditdDocument.SelectedIndex == Convert.ToInt32(DocumentSAT.Opinion_de_Cumplimiento_de_obligaciones_Fiscales))
                 {
-                    DocumentSAT = DocumentSAT.OpinionCumplimiento;
+                    DocumentSAT = DocumentSAT.Opinion_de_Cumplimiento_de_obligaciones_Fiscales;
                 }
-                if (comboBoxEditdDocument.SelectedIndex == Convert.ToInt32(DocumentSAT.ConstanciaDeSituacionFiscla))
+                if (comboBoxEditdDocument.SelectedIndex == Convert.ToInt32(DocumentSAT.Constancia_de_Situacion_Fiscal))
                 {
-                    DocumentSAT = DocumentSAT.ConstanciaDeSituacionFiscla;
+                    DocumentSAT = DocumentSAT.Constancia_de_Situacion_Fiscal;
                 }
 
                 DowloadBAL.SetIsAuto(false);
@@ -305,7 +306,7 @@ namespace NavegadorFiscalWinForms.Forms.OpinionCumplimiento
                 // screen even if CheckedChanged was never raised.
                 if (checkEditEliminar.Checked)
                 {
-                    DeleteDocument = DeleteDocument.Yes;
+                    DeleteDocument = DeleteDocument.Si;
                 }
                 else
                 {
@@ -341,7 +342,7 @@ namespace NavegadorFiscalWinForms.Forms.OpinionCumplimiento
             {
                 if (checkEditEliminar.Checked)
                 {
-                    DeleteDocument = DeleteDocument.Yes;
+                    DeleteDocument = DeleteDocument.Si;
                 }
                 else
                 {

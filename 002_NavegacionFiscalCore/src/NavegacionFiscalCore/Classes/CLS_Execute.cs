@@ -170,7 +170,7 @@ namespace NavegacionFiscalCore.Classes
         {
             try
             {
-                if (GLOBAL.CONFIG != null || string.IsNullOrEmpty(GLOBAL.CONFIG.SystemConnectionString))
+                if (GLOBAL.CONFIG != null && string.IsNullOrEmpty(GLOBAL.CONFIG.SystemConnectionString))
                 {
                     GLOBAL.CONFIG = new CLS_Config99("Nasa", Path);
                     GLOBAL.CONFIG.Read();

@@ -728,9 +728,7 @@ namespace NavegacionFiscalCore.DataLayer
             }
             catch (Exception ex)
             {
-                // The prefix repeats the name of GetURLsByUserPermitidas, so errors from this
-                // method are reported under that name.
-                throw new Exception("GetURLsByUserPermitidas: " + ex.Message);
+                throw new Exception("GetURLsByUserDenegados: " + ex.Message);
             }
         }
         /// <summary>

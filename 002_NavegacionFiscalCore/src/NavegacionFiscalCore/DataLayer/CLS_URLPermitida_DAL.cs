@@ -381,7 +381,7 @@ namespace NavegacionFiscalCore.DataLayer
             }
             catch (Exception ex)
             {
-                throw new Exception("CLS_Permisos_DAL.AlterTable: " + ex.Message);
+                throw new Exception("CLS_URLPermitida_DAL.AlterTable: " + ex.Message);
             }
         }
 
@@ -401,7 +401,7 @@ namespace NavegacionFiscalCore.DataLayer
             }
             catch (Exception ex)
             {
-                throw new Exception("CLS_Permisos_DAL.UpdateURL: " + ex.Message);
+                throw new Exception("CLS_URLPermitida_DAL.UpdateURL: " + ex.Message);
             }
         }
 
@@ -563,7 +563,7 @@ namespace NavegacionFiscalCore.DataLayer
                     throw new Exception("No se encontró el book [URLPermitidas]");
                 }
 
-                return Convert.ToInt32(SqlHelper.ExecuteScalar(string.Format("UPDATE {0} SET NUM_DOC = (NUM_DOC * -1) WHERE NUM_DOC >0 and idDet= {1};", detailTableName, IdDET), ConnectionString));
+                return Convert.ToInt32(SqlHelper.ExecuteScalar(string.Format("UPDATE {0} SET NUM_DOC = (NUM_DOC * -1) WHERE NUM_DOC >0 and idDet= {1}; SELECT @@RowCount", detailTableName, IdDET), ConnectionString));
             }
             catch (Exception ex)
             {

@@ -129,7 +129,7 @@ namespace NavegadorFiscalCore.Classes
             try
             {
                 GetUrlNavegador(id);
-                if (URLNavegador != null)
+                if (URLNavegadorInfo != null)
                 {
                     // Any page still loading is stopped before the flags are cleared, so a late
                     // LoadCompleted does not act on the old state.
@@ -156,7 +156,7 @@ namespace NavegadorFiscalCore.Classes
                 bool existURLPrincipal = false;
                 // Access is granted if the URL contains the urlprincipal or urlfinal value of any
                 // permitted row. A null or empty table denies access.
-                if (dtURLSPermitidas != null && dtURLSPermitidas.Rows.Count > 0 && dtURLSPermitidas.Rows.Cast<DataRow>().Where(row => URL.Contains(row["urlprincipal"].ToString()) || URL.Contains(row["urlfinal"].ToString())).ToList().Count > 0) { existURLPrincipal = true; }
+                if (dtURLSPermitidas != null && dtURLSPermitidas.Rows.Count > 0 && dtURLSPermitidas.Rows.Cast<DataRow>().Where(row => (!string.IsNullOrWhiteSpace(row["urlprincipal"].ToString()) && URL.Contains(row["urlprincipal"].ToString())) || (!string.IsNullOrWhiteSpace(row["urlfinal"].ToString()) && URL.Contains(row["urlfinal"].ToString()))).ToList().Count > 0) { existURLPrincipal = true; }
                 // On denial, the splash is hidden and a message is shown. IsError then makes
                 // BaseWebView_UrlChanged return to URLPrincipal.
                 if (!existURLPrincipal) { ProcesoBitacora = "Acceso denegado"; ErrorMessageBitacora = "No tiene permisos"; CallBack.FireEvent(new CLS_BackgroundResponseInfo { StepCustom = "HIDESPLASH" }); CallBack.FireEvent(new CLS_BackgroundResponseInfo { StepCustom = "SHOWMESSAGE", MssgGral = $"No cuenta con los permisos necesarios para acceder a esta página" }); IsError = true; }
@@ -198,9 +198,9 @@ namespace NavegadorFiscalCore.Classes
                 // and is reported with a single message.
                 try { Fiel = new CLS_FielTemporal_Navegador_BAL().GetFIELInfo("COFEPRIS"); if (Fiel == null) { throw new System.Exception("No fue posible obtener la FIEL"); } }
                 catch (System.Exception) { this.StopAttempts(); throw new System.Exception("No fue posible obtener la FIEL"); }
-                // The stored private key password is decrypted with AES-256 before it is used in
-                // Login.
-                this.Password = NASA.PROCNASA.BusinessLayer.CLS_Encryption.AES256_Decrypt(Fiel.ClavePrivada);
+                // The stored private key password is decoded with the Funciones pair the
+                // credentials screen encodes it with, before it is used in Login.
+                this.Password = NASA.PROCNASA.Funciones.Decodifica_(Fiel.ClavePrivada);
                 this.RFC = Fiel.RFC;
 
                 // Without both files, attempts are stopped, because retrying cannot succeed.
@@ -286,16 +286,14 @@ namespace NavegadorFiscalCore.Classes
                     "The proxy server received an invalid response",
                     "Ha ocurrido un mensaje con código",
                     "Renovación de certificado",
-                    "¡Error!",
-                    "Error"
+                    "¡Error!"
                 };
                 System.Console.WriteLine("verificando error en pagina");
                 if (HideWebBrowser.IsCreated)
                 {
                     var html = Convert.ToString(HideWebBrowser.EvalScript("document.body.outerHTML"));
                     // A page counts as an error page if its HTML contains any listed text as a
-                    // substring. Because plain "Error" is in the list, any page with that word
-                    // anywhere triggers a reset and a retry.
+                    // substring.
                     if (!string.IsNullOrWhiteSpace(html) && messageIndex.Find(x => html.Contains(x)) != null)
                     {
                         // The session is marked as not started, so ExecuteReintento takes the

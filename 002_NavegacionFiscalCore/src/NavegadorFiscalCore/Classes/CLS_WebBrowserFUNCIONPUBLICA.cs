@@ -179,6 +179,11 @@ namespace NavegadorFiscalCore.Classes
                                 StepNumber = 3;
                                 sleep_Start();
                             }
+                            else if (IsSesionIniciada && PermisoUsuarioNavegacion != null && PermisoUsuarioNavegacion.Permiso == "Personalizado")
+                            {
+                                CheckPermition(HideWebBrowser.Url);
+                                if (IsError) { IsError = false; HideWebBrowser.LoadUrl(URLNavegadorInfo.URLPrincipal); }
+                            }
                             if (IsSesionIniciada)
                             {
                                 CallBack.FireEvent(new CLS_BackgroundResponseInfo()
@@ -533,7 +538,6 @@ namespace NavegadorFiscalCore.Classes
             /// </summary>
             public bool ValidateExistCredentialsFuncionPublica()
             {
-                // This message is only a warning; the method still goes on to read the row count.
                 if (dtCredFuncionPublica == null || dtCredFuncionPublica.Rows.Count <= 0)
                 {
                     CallBack.FireEvent(new CLS_BackgroundResponseInfo()
@@ -545,7 +549,7 @@ namespace NavegadorFiscalCore.Classes
 
                 // Exactly one row selects that credential automatically from the first column;
                 // zero or several rows return true so the host shows the selection help.
-                if (dtCredFuncionPublica.Rows.Count == 1)
+                if (dtCredFuncionPublica != null && dtCredFuncionPublica.Rows.Count == 1)
                 {
                     IdRFC = Convert.ToInt32(dtCredFuncionPublica.Rows[0][0].ToString());
                     return false;
@@ -589,14 +593,14 @@ namespace NavegadorFiscalCore.Classes
                         {
                             // Matching is by substring: the URL is allowed if it contains either
                             // the urlprincipal or the urlfinal value of any allowed row.
-                            List<DataRow> URLSPermitidas = dtURLSPermitidas.Rows.Cast<DataRow>().Where(row => URL.Contains(row["urlprincipal"].ToString()) || URL.Contains(row["urlfinal"].ToString())).ToList();
+                            List<DataRow> URLSPermitidas = dtURLSPermitidas.Rows.Cast<DataRow>().Where(row => (!string.IsNullOrWhiteSpace(row["urlprincipal"].ToString()) && URL.Contains(row["urlprincipal"].ToString())) || (!string.IsNullOrWhiteSpace(row["urlfinal"].ToString()) && URL.Contains(row["urlfinal"].ToString()))).ToList();
                             if (URLSPermitidas.Count > 0)
                             {
                                 IsPermited = true;
                             }
                         }
                     }
-                    // Denial does not navigate away. It only reports the message and sets IsError.
+                    // Denial only reports the message and sets IsError; LoadCompleted then returns to URLPrincipal.
                     if (!IsPermited)
                     {
                         ProcesoBitacora = "Acceso denegado";
@@ -770,7 +774,7 @@ namespace NavegadorFiscalCore.Classes
                                 CallBack.FireEvent(new CLS_BackgroundResponseInfo()
                                 {
                                     StepCustom = "SHOWMESSAGE",
-                                    MssgGral = "Estimado usuario, el portal del VUCEM está presentando intermitencia." + Environment.NewLine + "Por favor, intenté más tarde."
+                                    MssgGral = "Estimado usuario, el portal de FUNCIÓN PÚBLICA está presentando intermitencia." + Environment.NewLine + "Por favor, intenté más tarde."
                                 });
 
                                 StartTimers(false);
@@ -1050,7 +1054,7 @@ namespace NavegadorFiscalCore.Classes
             {
                 try
                 {
-                    CLS_CredencialesInfonavit_BAL config = new CLS_CredencialesInfonavit_BAL();
+                    CLS_CredencialesFuncionPublica_BAL config = new CLS_CredencialesFuncionPublica_BAL();
 
                     return config.GetConfiguracionGeneral() != null;
                 }

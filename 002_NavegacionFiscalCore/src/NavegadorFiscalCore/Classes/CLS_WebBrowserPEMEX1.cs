@@ -653,7 +653,7 @@ namespace NavegadorFiscalCore.Classes
                             CallBack.FireEvent(new CLS_BackgroundResponseInfo()
                             {
                                 StepCustom = "SHOWMESSAGE",
-                                MssgGral = "Estimado usuario, el portal del VUCEM está presentando intermitencia." + Environment.NewLine +
+                                MssgGral = "Estimado usuario, el portal de PEMEX está presentando intermitencia." + Environment.NewLine +
                                            "Por favor, intenté más tarde."
                             });
                             StartTimers(false); Num_Intentos = 1; HabilitarControl(true); CloseSplash();

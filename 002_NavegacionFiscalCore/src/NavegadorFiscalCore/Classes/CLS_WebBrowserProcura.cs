@@ -475,15 +475,15 @@ namespace NavegadorFiscalCore.Classes
             TimeLogin = DateTime.Now;
         }
         /// <summary>
-        /// Allows the URL if it contains the urlprincipal or urlfinal value of any allowed row. If
-        /// either column is empty in a row, Contains("") is true and every URL passes.
+        /// Allows the URL if it contains the urlprincipal or urlfinal value of any allowed row. An
+        /// empty column in a row grants nothing.
         /// </summary>
         public void CheckPermition(string URL)
         {
             try
             {
                 bool Permition = false;
-                if (dtURLSPermitidas != null && dtURLSPermitidas.Rows.Count > 0 && dtURLSPermitidas.Rows.Cast<DataRow>().Where(row => URL.Contains(row["urlprincipal"].ToString()) || URL.Contains(row["urlfinal"].ToString())).ToList().Count > 0)
+                if (dtURLSPermitidas != null && dtURLSPermitidas.Rows.Count > 0 && dtURLSPermitidas.Rows.Cast<DataRow>().Where(row => (!string.IsNullOrWhiteSpace(row["urlprincipal"].ToString()) && URL.Contains(row["urlprincipal"].ToString())) || (!string.IsNullOrWhiteSpace(row["urlfinal"].ToString()) && URL.Contains(row["urlfinal"].ToString()))).ToList().Count > 0)
                 {
                     Permition = true;
                 }

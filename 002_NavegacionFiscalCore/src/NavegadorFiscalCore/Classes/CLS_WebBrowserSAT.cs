@@ -391,12 +391,13 @@ namespace NavegadorFiscalCore.Classes
             {
                 GetUrlNavegador(id);
                 HideWebBrowser.StopLoad();
-                Console.WriteLine($"ingresando a {URLNavegadorInfo.URLPrincipal}");
+                Console.WriteLine($"ingresando a {URLNavegadorInfo?.URLPrincipal}");
 
 
                 if (URLNavegadorInfo == null)
                 {
                     CallBack.FireEvent(new CLS_BackgroundResponseInfo() { StepCustom = "SHOWMESSAGE", MssgGral = "No se selecciono ninguna opción" });
+                    return;
                 }
                 HabilitarControl(false);
                 IsLogin = false;

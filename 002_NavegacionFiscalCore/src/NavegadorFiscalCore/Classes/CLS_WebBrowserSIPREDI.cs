@@ -446,7 +446,7 @@ namespace NavegadorFiscalCore.Classes
                 bool Allow = false;
                 if (dtURLSPermitidas != null && dtURLSPermitidas.Rows.Count > 0)
                 {
-                    if (dtURLSPermitidas.Rows.Cast<DataRow>().Where(row => URL.Contains(row["urlprincipal"].ToString()) || URL.Contains(row["urlfinal"].ToString())).ToList().Count > 0)
+                    if (dtURLSPermitidas.Rows.Cast<DataRow>().Where(row => (!string.IsNullOrWhiteSpace(row["urlprincipal"].ToString()) && URL.Contains(row["urlprincipal"].ToString())) || (!string.IsNullOrWhiteSpace(row["urlfinal"].ToString()) && URL.Contains(row["urlfinal"].ToString()))).ToList().Count > 0)
                     {
                         Allow = true;
                     }
@@ -732,8 +732,8 @@ namespace NavegadorFiscalCore.Classes
                         // another second.
                         if (Convert.ToInt32(String.IsNullOrWhiteSpace(LengthCollectionErrors) ? "0" : LengthCollectionErrors) > 3)
                         {
-                            var errorDneRFC = HideWebBrowser.EvalScript("document.getElementsById('Dexiste').item(0).innerText").ToString();
-                            var errorDneIDC = HideWebBrowser.EvalScript("document.getElementsById('Dexiste').item(1).innerText").ToString();
+                            var errorDneRFC = HideWebBrowser.EvalScript("document.querySelectorAll('#Dexiste').item(0).innerText").ToString();
+                            var errorDneIDC = HideWebBrowser.EvalScript("document.querySelectorAll('#Dexiste').item(1).innerText").ToString();
                             var errorDneCaptcha = Convert.ToBoolean(HideWebBrowser.EvalScript("document.getElementById('captcha').value").ToString());
                             var errorDneIDCIncorrecto = HideWebBrowser.EvalScript("document.querySelector('#loginFieldComponent > div:nth-child(8) > div > div.row.pb-5 > div.col-md-8 > div > div > form > div > div.form-group.row.pt-3 > div:nth-child(3) > div').innerText").ToString();
                             var errorLength = HideWebBrowser.EvalScript("document.querySelector('#loginFieldComponent > div:nth-child(8) > div > div.row.pb-5 > div.col-md-8 > div > div > form > div > div:nth-child(4) > div:nth-child(1) > div > div').innerText").ToString();

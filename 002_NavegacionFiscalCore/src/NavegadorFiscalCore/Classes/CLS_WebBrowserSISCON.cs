@@ -380,7 +380,7 @@ namespace NavegadorFiscalCore.Classes
             {
                 GetUrlNavegador(id);
                 HideWebBrowser.StopLoad();
-                Console.WriteLine("ingresando a " + URLNavegadorInfo.URLPrincipal);
+                Console.WriteLine("ingresando a " + URLNavegadorInfo?.URLPrincipal);
 
                 if (URLNavegadorInfo == null)
                 {
@@ -389,6 +389,7 @@ namespace NavegadorFiscalCore.Classes
                         StepCustom = "SHOWMESSAGE",
                         MssgGral = "No se selecciono ninguna opción"
                     });
+                    return;
                 }
 
                 // When already logged in, the timers and flags are left untouched so the live

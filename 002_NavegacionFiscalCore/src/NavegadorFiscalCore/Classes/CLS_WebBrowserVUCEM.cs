@@ -149,6 +149,8 @@ namespace NavegadorFiscalCore.Classes
                         if (IsSesionIniciada || NewLogin)
                         {
                             validar = urlExclusion == null || urlExclusion.Count == 0 ? true : false;
+                            if (IsSesionIniciada && validar && !isUrlSesionIniciada && PermisoUsuarioNavegacion != null && PermisoUsuarioNavegacion.Permiso == "Personalizado")
+                                CheckPermition(HideWebBrowser.Url);
                         }
 
 
@@ -889,6 +891,11 @@ namespace NavegadorFiscalCore.Classes
             }
         }
 
+
+        public override bool Login()
+        {
+            return false;
+        }
 
         /// <summary>
         ///Validar login

@@ -544,9 +544,8 @@ namespace NavegacionFiscalCore.BusinessLayer.Classes
                         // Inicia la FIEL
                         if (!SessionStarted)
                         {
-                            // This loop has no time limit. It spins until the URL exactly equals
-                            // FielLogin.
-                            while (this.webView.Url != this.FielLogin)
+                            // Waits up to 120 seconds for the URL to equal FielLogin exactly.
+                            for (int x = 0; this.webView.Url != this.FielLogin && x < 120; x++)
                             {
                                 this.Wait(1);
                             }
@@ -603,9 +602,9 @@ namespace NavegacionFiscalCore.BusinessLayer.Classes
 
                         if (!SessionStarted)
                         {
-                            // This loop has no time limit. It waits until the e.firma login URL
-                            // appears, matched by Contains because the sid value changes.
-                            while (!this.webView.Url.Contains("https://login.mat.sat.gob.mx/nidp/app/login?id=contr-dual-eFirma-totp&sid="))
+                            // Waits up to 120 seconds for the e.firma login URL, matched by
+                            // Contains because the sid value changes.
+                            for (int x = 0; !this.webView.Url.Contains("https://login.mat.sat.gob.mx/nidp/app/login?id=contr-dual-eFirma-totp&sid=") && x < 120; x++)
                             {
                                 this.Wait(1);
                             }

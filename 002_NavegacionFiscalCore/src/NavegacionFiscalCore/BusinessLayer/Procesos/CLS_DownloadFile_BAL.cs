@@ -599,7 +599,7 @@ namespace NavegacionFiscalCore.BusinessLayer.Procesos
                             Increment_info = info.FindAll(x => x.Estatus == "NEGATIVO").FirstOrDefault();
                         }
                     }
-                    if (Increment_info.Detalles == null)
+                    if (Increment_info == null || Increment_info.Detalles == null)
                     {
                         throw new Exception("No se ha configurado correos en plantilla del documento: " + DocumentSAT.ToString().Replace("_", " "));
                     }

@@ -1,0 +1,129 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using NASA.PROCNASA;
+using NASA.PROCNASA.BusinessLayer;
+using NavegacionFiscalCore.BusinessLayer;
+using NavegacionFiscalCore.EntityObjects;
+using NavegadorFiscalWinForms.Forms;
+using NavegadorFiscalWinForms.Forms.Navegador;
+using Xunit;
+using static NavegacionFiscalCore.EntityObjects.CLS_Enums_Info;
+
+namespace Tests
+{
+    /// <summary>The screens the code opens but the first commit lacked: each one's save step, read back where its caller reads it.</summary>
+    public class ScreensTests
+    {
+        [Fact]
+        public void PageCatalogue_NewPage_SubOptionAndRelation_ShownByAdminPage()
+        {
+            NewProject();
+            var tree = new DevExpress.XtraTreeList.TreeList();
+            Assert.True(NewPage(tree, 0, 0, "Constancia"));
+            Assert.True(NewPage(tree, 0, 0, "Buzón"));
+            DataTable dt = new CLS_URLNavegador_BAL().GetUrlNavegadorWitRelation();
+            DataRow padre = dt.Select("Nombre='Constancia'").Single();
+            Assert.Equal("SAT", padre["Seccion"]);
+            Assert.Equal("NO APLICA", padre["URLCIEC"]);
+            int idPadre = Convert.ToInt32(padre["NUM_DOC"]);
+
+            // Agregar with a checked page makes the new page its sub-option.
+            Assert.True(NewPage(tree, Convert.ToInt32(padre["CLAVE"]), idPadre, "Descarga"));
+            // Agregar relación: Buzón is offered under Constancia and stored.
+            var relation = new OptionRelationForm(new CLS_URLNavegador_BAL().GetUrlNavegadorWitRelation().Select("Seccion='SAT'"), idPadre);
+            DataTable candidates = relation.GetCandidates();
+            Assert.Equal(new[] { "Buzón" }, candidates.Rows.Cast<DataRow>().Select(r => r["Nombre"].ToString()).ToArray());
+            relation.Relacionar(new[] { Convert.ToInt32(candidates.Rows[0]["NUM_DOC"]) });
+
+            dt = new CLS_URLNavegador_BAL().GetUrlNavegadorWitRelation();
+            var hijos = dt.Select("IDURLPADRE=" + idPadre).Select(r => r["Nombre"].ToString()).OrderBy(x => x);
+            Assert.Equal(new[] { "Buzón", "Descarga" }, hijos.ToArray());
+        }
+
+        [Fact]
+        public void SatPassword_StoredWhereTheSatBrowserReadsIt()
+        {
+            NewProject();
+            var form = new xNFC160010();
+            form.ContrasenatextEdit.Text = form.ConfirmartextEdit.Text = "Ciec#2024";
+            Assert.True(form.Guardar());
+            Assert.Equal("Ciec#2024", new CLS_GeneralConfig_BAL().GetGeneralConfigInfo().ContrasenaSAT);
+        }
+
+        [Fact]
+        public void Template_SavedWithStatus_RecipientListed_FoundByTheMail()
+        {
+            NewProject();
+            var form = new xNFF100026();
+            form.DocumentocomboBoxEdit.SelectedIndex = (int)DocumentSAT.Opinion_de_Cumplimiento_de_obligaciones_Fiscales;
+            form.EstatuscomboBoxEdit.SelectedIndex = 0;
+            form.AsuntotextEdit.Text = "Opinión positiva";
+            Assert.True(form.Guardar());
+
+            // What xNFF100025 does with a typed recipient.
+            var bal = new CLS_Template_Email_DocumentSAT_BAL();
+            CLS_Template_Email_DocumentSAT_Info info = bal.GetEntityObject(form.IdPlantilla);
+            info.Detalles.Add(new CLS_Template_Email_DocumentSAT_DETInfo { Nombre = "Contador", Correo = "contador@example.mx", Tipo = "Para" });
+            bal.Save(info);
+
+            DataRow row = new SatEmailTemplateListForm().GetPlantillas().Rows.Cast<DataRow>().Single();
+            Assert.Equal("POSITIVO", row["Estatus"]);
+            Assert.Equal("contador@example.mx", row["Para"]);
+            var found = bal.GetEntityObject("Opinion de Cumplimiento de obligaciones Fiscales");
+            Assert.Equal("Opinión positiva", found.Single(x => x.Estatus == "POSITIVO").Asunto);
+        }
+
+        [Fact]
+        public void GroupReport_ListsThePagesGrantedToTheGroup()
+        {
+            NewProject();
+            var tree = new DevExpress.XtraTreeList.TreeList();
+            NewPage(tree, 0, 0, "Constancia");
+            NewPage(tree, 0, 0, "Buzón");
+            int id = Convert.ToInt32(new CLS_URLNavegador_BAL().GetUrlNavegadorWitRelation().Select("Nombre='Buzón'").Single()["NUM_DOC"]);
+            new CLS_URLPermisosNavegador_BAL().Save(new CLS_URLPermisosNavegador_Info { idURL = id, idGrupo = 7, Permiso = true });
+
+            DataTable pages = new xNFR100011(7, TypePermition.GRUPO).GetPaginas();
+            Assert.Equal(new[] { "Buzón" }, pages.Rows.Cast<DataRow>().Select(r => r["Nombre"].ToString()).ToArray());
+            Assert.Empty(new xNFR100011(7, TypePermition.PUESTO).GetPaginas().Rows.Cast<DataRow>());
+        }
+
+        [Fact]
+        public void DownloadForm_BuildsTheMailTask()
+        {
+            var form = new DownloadFileForm { NombreArchivo = "Acuse" };
+            form.NombretextEdit.Text = "Acuse";
+            form.ParatextEdit.Text = "a@example.mx; b@example.mx";
+            Assert.True(form.Aceptar());
+            Assert.Equal(System.Windows.Forms.DialogResult.OK, form.ActionDialogResult);
+            Assert.Equal(DownloadType.SendMail, form.DownloadTaskInfo.DownloadType);
+            Assert.Equal(new[] { "a@example.mx", "b@example.mx" }, form.DownloadTaskInfo.ToEmails);
+            Assert.Equal("Acuse", form.DownloadTaskInfo.Subject);
+        }
+
+        private static bool NewPage(DevExpress.XtraTreeList.TreeList tree, int clave, int idPadre, string nombre)
+        {
+            var form = new xNFC220010(Accion.Agregar, (int)CatalogoURL.SAT, clave, idPadre, tree);
+            form.NombretextEdit.Text = nombre;
+            form.URLPrincipaltextEdit.Text = "https://sat.example/" + nombre;
+            return form.Guardar();
+        }
+
+        private static void NewProject()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "nf_screens_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.WriteAllLines(Path.Combine(dir, "Nasa.cfg"), new[]
+            {
+                "ProjectName=Pruebas", "Server=" + dir, "Username=sa", "Password=x",
+                "DbSystem=NavFiscal", "DbPass=NavFiscal", "DbEstuder=NavFiscal"
+            });
+            GLOBAL.CONFIG = new CLS_Config99("Nasa", dir);
+            GLOBAL.CONFIG.Read();
+            new NavegadorFiscalWinForms.Classes.ChkNavegacionFiscal().ExecuteAssemblyBookStructure();
+        }
+    }
+}
