@@ -300,7 +300,7 @@ namespace NASA.CONSOFT.WinForms.eBook
         public int DocumentNumber;
 
         // Columns the book keeps itself (key, folio, lock, audit); shown nowhere, never written here.
-        private static readonly HashSet<string> FrameworkColumns = new HashSet<string>(StringComparer.OrdinalIgnoreCase) { "NUM_DOC", "CVE_ENC", "CVE_BLOQ", "FHA_ALTA", "USUARIO" };
+        private static readonly HashSet<string> FrameworkColumns = new HashSet<string>(StringComparer.OrdinalIgnoreCase) { "NUM_DOC", "CVE_ENC", "CVE_BLOQ", "FHA_ALTA", "FHA_CAMBIO", "USUARIO" };
 
         private readonly DataGridView grid = new DataGridView
         {
@@ -337,7 +337,9 @@ namespace NASA.CONSOFT.WinForms.eBook
             try
             {
                 connection = GLOBAL.CONFIG.SystemConnectionString;
-                var book = new CLS_Book { ConnectionString = connection }.GetBook(BookId.ToString(CultureInfo.InvariantCulture));
+                // The book catalogue (SYS_BOOKS, see Books.cs) gives the name of book BookId.
+                var names = SqlHelper.ExecuteDatatable("SELECT NAME FROM SYS_BOOKS WHERE ID = " + BookId.ToString(CultureInfo.InvariantCulture), connection);
+                var book = names == null || names.Rows.Count == 0 ? null : new CLS_Book { ConnectionString = connection }.GetBook(names.Rows[0][0].ToString());
                 if (book == null) throw new InvalidOperationException("No existe el libro " + BookId);
                 bookName = book.Name;
                 Text = string.IsNullOrEmpty(book.Description) ? book.Name : book.Description;
@@ -350,6 +352,7 @@ namespace NASA.CONSOFT.WinForms.eBook
                     object value = exists ? document.Rows[0][column] : DBNull.Value;
                     grid.Rows.Add(column.ColumnName, value == DBNull.Value ? "" : Convert.ToString(value, CultureInfo.InvariantCulture));
                 }
+                if (grid.Rows.Count > 0) grid.CurrentCell = grid.Rows[0].Cells[1];
             }
             catch (Exception ex)
             {

@@ -10,9 +10,7 @@ using NavegacionFiscalCore.BackgroundTask;
 using NASA.PROCNASA.BusinessLayer;
 using EO.WebBrowser;
 using NavegacionFiscalCore.BusinessLayer;
-using NavegacionFiscalCore.DBAccessLayer;
 using NavegacionFiscalCore.EntityObjects;
-using NavegadorFiscalCore.BusinessLayer;
 using NASA.PROCNASA; using static NASA.PROCNASA.GLOBAL;
 
 namespace NavegadorFiscalCore.Classes
