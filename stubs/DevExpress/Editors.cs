@@ -141,7 +141,7 @@ namespace DevExpress.XtraEditors
             Box.DataSource = p.DataSource;
         }
         public new RepositoryItemLookUpEdit Properties => (RepositoryItemLookUpEdit)base.Properties;
-        public int ItemIndex { get => Box.SelectedIndex; set => Box.SelectedIndex = value; }
+        public int ItemIndex { get => Box.SelectedIndex; set => Box.SelectedIndex = value < Box.Items.Count ? value : -1; }
     }
     public class CheckEdit : BaseEdit
     {

@@ -291,7 +291,7 @@ namespace NavegadorFiscalWinForms.Forms.Navegador
                     }
                     CallBack.FireEvent(new CLS_BackgroundResponseInfo() { StepCustom = "FINISHED" });
                     // The close step carries the access type ("CLOSECOFEPRIS" here, "CLOSEIMSS" in
-                    // UploadPFX, plain "CLOSE" in UploadFielSAT), so the listener must match these
+                    // UploadPFX, "CLOSESAT" in UploadFielSAT), so the listener must match these
                     // exact strings.
                     CallBack.FireEvent(new CLS_BackgroundResponseInfo() { StepCustom = "CLOSE" + AccessTypeFile });
                 }
@@ -614,7 +614,7 @@ namespace NavegadorFiscalWinForms.Forms.Navegador
 
                     }
                     CallBack.FireEvent(new CLS_BackgroundResponseInfo() { StepCustom = "FINISHED" });
-                    CallBack.FireEvent(new CLS_BackgroundResponseInfo() { StepCustom = "CLOSE" });
+                    CallBack.FireEvent(new CLS_BackgroundResponseInfo() { StepCustom = "CLOSESAT" });
 
                 }
             }

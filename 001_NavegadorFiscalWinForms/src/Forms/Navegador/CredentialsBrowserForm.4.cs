@@ -427,7 +427,7 @@ namespace NavegadorFiscalWinForms.Forms.Navegador
 
                     case "CLOSESAT":
                         CleanSAT();
-                        InitData("SAT");
+                        InitData();
                         break;
                 }
             }

@@ -37,7 +37,7 @@ namespace NavegadorFiscalWinForms.Forms.OpinionCumplimiento
         CLS_DownloadFile_BAL DowloadBAL;
         #endregion
         #region LorvavexProcess
-        private CLS_LorvavexProcess_Info _LorvavexProcess;
+        private CLS_NasaProcess_Info _LorvavexProcess;
         #endregion
         #region CompanyInfo
         private CLS_CompaniaInfo CompanyInfo;
@@ -94,11 +94,11 @@ namespace NavegadorFiscalWinForms.Forms.OpinionCumplimiento
         }
         #endregion
         #region GetProcess()
-        private CLS_LorvavexProcess_Info GetProcess()
+        private CLS_NasaProcess_Info GetProcess()
         {
             // A new GUID is created on each call. Load calls this once, so a single process id
             // covers every download and send from this form.
-            return new CLS_LorvavexProcess_Info()
+            return new CLS_NasaProcess_Info()
             {
                 Id = 1,
                 PROCESSID = System.Guid.NewGuid().ToString(),
