@@ -202,6 +202,7 @@ namespace DevExpress.Utils
         {
             if (c == strip || pages.Contains(c)) return;
             pages.Add(c);
+            c.TabIndex = pages.Count - 1; // the pages are numbered among themselves, not after the strip
             c.Dock = DockStyle.Fill;
             var b = new RadioButton { Appearance = Appearance.Button, AutoSize = true, Text = title(c) ?? c.Text };
             b.Click += (s, e) => Select(c);
