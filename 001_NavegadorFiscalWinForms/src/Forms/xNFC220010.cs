@@ -10,9 +10,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
-// The screens' tests (tests/ScreensTests.cs) drive the forms' save steps without a person.
-[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Tests")]
-
 namespace NavegadorFiscalWinForms.Forms
 {
     /// <summary>
