@@ -1,8 +1,4 @@
-using NASA.CONSOFT.CoreFoundation.Common.DataLayer;
-using NavegacionFiscalCore.DataLayer;
 using NavegacionFiscalCore.EntityObjects;
-using System;
-using System.Collections.Generic;
 using System.Data;
 
 namespace NavegacionFiscalCore.BusinessLayer
@@ -10,58 +6,17 @@ namespace NavegacionFiscalCore.BusinessLayer
     /// <summary>
     /// Credenciales de PROCURA (libro CredencialesPROCURA); la contraseña llega ya cifrada.
     /// </summary>
-    public class CLS_CredencialesPROCURA_BAL
+    public class CLS_CredencialesPROCURA_BAL : CLS_CredencialesUsuario_BAL<CLS_CredencialesPROCURA_Info>
     {
         public const string BookName = "CredencialesPROCURA";
-        private readonly CLS_Book_DAL DAL = new CLS_Book_DAL(BookName);
 
-        /// <summary>
-        /// El primer registro vivo, o null si no hay ninguno.
-        /// </summary>
-        public CLS_CredencialesPROCURA_Info GetConfiguracionGeneral()
+        public CLS_CredencialesPROCURA_BAL() : base(BookName)
         {
-            DataTable dt = DAL.GetTable("*");
-            return dt != null && dt.Rows.Count > 0 ? GetEntityObject(dt.Rows[0]) : null;
-        }
-
-        public CLS_CredencialesPROCURA_Info GetEntityObject(int Id)
-        {
-            DataRow row = DAL.GetRow(Id);
-            return row == null ? null : GetEntityObject(row);
-        }
-
-        private CLS_CredencialesPROCURA_Info GetEntityObject(DataRow row)
-        {
-            CLS_CredencialesPROCURA_Info info = new CLS_CredencialesPROCURA_Info();
-            info.Id = Convert.ToInt32(row["NUM_DOC"]);
-            info.User = row["User"].ToString();
-            info.Password = row["Password"].ToString();
-            if (row["TipoLoginIMSS"] != DBNull.Value) info.TipoLoginIMSS = Convert.ToInt32(row["TipoLoginIMSS"]);
-            return info;
-        }
-
-        public int Save(CLS_CredencialesPROCURA_Info info)
-        {
-            List<CLS_FieldValues> valores = new List<CLS_FieldValues>();
-            valores.Add(new CLS_FieldValues("User", info.User, ModEnums.FieldType.TEXT));
-            valores.Add(new CLS_FieldValues("Password", info.Password, ModEnums.FieldType.TEXT));
-            valores.Add(new CLS_FieldValues("TipoLoginIMSS", info.TipoLoginIMSS.ToString(), ModEnums.FieldType.NumericInteger));
-            return DAL.Save(info.Id, valores, null);
-        }
-
-        public int Delete(string User)
-        {
-            return DAL.Delete(row => row["User"].ToString() == User);
         }
 
         public DataTable getCredPROCURA()
         {
-            return DAL.GetTable("[User], Password");
-        }
-
-        public DataTable getSimpleHelpTable()
-        {
-            return DAL.GetTable("NUM_DOC AS Id, [User]");
+            return GetCred();
         }
     }
 }

@@ -3,7 +3,7 @@ namespace NavegacionFiscalCore.EntityObjects
     /// <summary>
     /// Holds a user and password, with Id mapped to NUM_DOC.
     /// </summary>
-    public class CLS_CredencialesPEMEX_Info
+    public class CLS_CredencialesPEMEX_Info : ICredencialUsuario_Info
     {
         public int Id { get; set; }
         public string User { get; set; }

@@ -1,6 +1,6 @@
 namespace NavegacionFiscalCore.EntityObjects
 {
-    public class CLS_CredencialesPROCURA_Info
+    public class CLS_CredencialesPROCURA_Info : ICredencialUsuario_Info
     {
         public int Id { get; set; }
         public string User { get; set; }

@@ -1,6 +1,6 @@
 namespace NavegacionFiscalCore.EntityObjects
 {
-    public class CLS_CredencialesSIPREDI_info
+    public class CLS_CredencialesSIPREDI_info : ICredencialUsuario_Info
     {
         //CREDENCIALES SIPREDI
         public int Id { get; set; }
