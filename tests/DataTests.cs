@@ -21,11 +21,7 @@ namespace Tests
     {
         private static int NewDatabase()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "nf_data_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            File.WriteAllLines(Path.Combine(dir, "Nasa.cfg"), new[] { "Server=" + dir, "Username=sa", "Password=x", "DbSystem=NavFiscal", "DbPass=NavFiscal", "DbEstuder=NavFiscal" });
-            GLOBAL.CONFIG = new CLS_Config99("Nasa", dir);
-            GLOBAL.CONFIG.Read();
+            TestProject.New();
             var chk = new ChkNavegacionFiscal();
             int last = 0;
             chk.ProgressPercent += p => last = p;

@@ -70,12 +70,7 @@ namespace Tests
         /// </summary>
         private static void PrepararBase(string permiso)
         {
-            string carpeta = Path.Combine(Path.GetTempPath(), "nf_portal_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(carpeta);
-            File.WriteAllLines(Path.Combine(carpeta, "Nasa.cfg"), new[] { "Server=" + carpeta, "Username=u", "Password=p", "DbSystem=NavFiscal", "DbPass=NavFiscal", "DbEstuder=NavFiscal" });
-            GLOBAL.CONFIG = new CLS_Config99("Nasa", carpeta);
-            GLOBAL.CONFIG.Read();
-            new NavegadorFiscalWinForms.Classes.ChkNavegacionFiscal().ExecuteAssemblyBookStructure();
+            TestProject.WithBooks();
             GLOBAL.gUsuario = new NASA.PROCNASA.Classes.CLS_USUARIO { Login = "prueba", Iniciales = "PRB", ID = 1, GroupId = 2, GroupsIds = new List<int> { 2 }, Puesto = 3 };
 
             var urls = new CLS_URLNavegador_DAL();

@@ -24,7 +24,7 @@ namespace Tests
         [Fact]
         public void OpinionMail_TemplateChosenByPdfText_SentOverSmtp()
         {
-            string dir = NewProject();
+            string dir = TestProject.WithBooks();
             SaveTemplate("POSITIVO", "Opinion positiva", "contador@example.mx");
             SaveTemplate("NEGATIVO", "Opinion negativa", "director@example.mx");
 
@@ -46,7 +46,7 @@ namespace Tests
         [Fact]
         public void Executor_UnknownOption_ThenTestReturnsThatResponse()
         {
-            string dir = NewProject();
+            string dir = TestProject.WithBooks();
             AddUser("robot", "secreto");
             var execute = new CLS_Execute();
 
@@ -147,25 +147,6 @@ namespace Tests
                     new CLS_Template_Email_DocumentSAT_DETInfo { Nombre = "Copia", Correo = "copia@example.mx", Tipo = "CC" }
                 }
             });
-        }
-
-        /// <summary>A project folder of its own with its settings file and the books the CHK verification creates; GLOBAL.CONFIG points at it.</summary>
-        private static string NewProject()
-        {
-            string dir = Path.Combine(Path.GetTempPath(), "nf_sat_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            File.WriteAllLines(Path.Combine(dir, "Nasa.cfg"), new[]
-            {
-                "ProjectName=Pruebas", "Server=" + dir, "Username=sa", "Password=x",
-                "DbSystem=NavFiscal", "DbPass=NavFiscal", "DbEstuder=NavFiscal"
-            });
-            GLOBAL.CONFIG = new CLS_Config99("Nasa", dir);
-            GLOBAL.CONFIG.Read();
-            GLOBAL.CONFIG.CONN_STRING_SIST = GLOBAL.CONFIG.EstuderConnectionString;
-            GLOBAL.CONFIG.CONN_STRING_PASS = GLOBAL.CONFIG.PassConnectionString;
-            GLOBAL.CONFIG.CONN_STRING_BOOK = GLOBAL.CONFIG.SystemConnectionString;
-            new NavegadorFiscalWinForms.Classes.ChkNavegacionFiscal().ExecuteAssemblyBookStructure();
-            return dir;
         }
 
         private static void SetSmtp(string server, int port)

@@ -48,11 +48,7 @@ namespace Tests
         /// <summary>Runs the option; whatever it shows is noted and closed, as a person would.</summary>
         private static List<Form> Open(CLS_Execute execute, out string error)
         {
-            string dir = Path.Combine(Path.GetTempPath(), "nf_screens_" + System.Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            File.WriteAllLines(Path.Combine(dir, "Nasa.cfg"), new[] { "ProjectName=Pruebas", "Server=" + dir, "Username=sa", "Password=x", "DbSystem=NavFiscal", "DbPass=NavFiscal", "DbEstuder=NavFiscal" });
-            GLOBAL.CONFIG = new CLS_Config99("Nasa", dir);
-            GLOBAL.CONFIG.Read();
+            TestProject.New();
             GLOBAL.gUsuario = new NASA.PROCNASA.Classes.CLS_USUARIO { Login = "prueba", Iniciales = "PRU" };
             var seen = new List<Form>();
             using (var timer = new Timer { Interval = 300 })

@@ -20,7 +20,7 @@ namespace Tests
         [Fact]
         public void PageCatalogue_NewPage_SubOptionAndRelation_ShownByAdminPage()
         {
-            NewProject();
+            TestProject.WithBooks();
             var tree = new DevExpress.XtraTreeList.TreeList();
             Assert.True(NewPage(tree, 0, 0, "Constancia"));
             Assert.True(NewPage(tree, 0, 0, "Buzón"));
@@ -46,7 +46,7 @@ namespace Tests
         [Fact]
         public void SatPassword_StoredWhereTheSatBrowserReadsIt()
         {
-            NewProject();
+            TestProject.WithBooks();
             var form = new xNFC160010();
             form.ContrasenatextEdit.Text = form.ConfirmartextEdit.Text = "Ciec#2024";
             Assert.True(form.Guardar());
@@ -56,7 +56,7 @@ namespace Tests
         [Fact]
         public void Template_SavedWithStatus_RecipientListed_FoundByTheMail()
         {
-            NewProject();
+            TestProject.WithBooks();
             var form = new xNFF100026();
             form.DocumentocomboBoxEdit.SelectedIndex = (int)DocumentSAT.Opinion_de_Cumplimiento_de_obligaciones_Fiscales;
             form.EstatuscomboBoxEdit.SelectedIndex = 0;
@@ -79,7 +79,7 @@ namespace Tests
         [Fact]
         public void GroupReport_ListsThePagesGrantedToTheGroup()
         {
-            NewProject();
+            TestProject.WithBooks();
             var tree = new DevExpress.XtraTreeList.TreeList();
             NewPage(tree, 0, 0, "Constancia");
             NewPage(tree, 0, 0, "Buzón");
@@ -110,20 +110,6 @@ namespace Tests
             form.NombretextEdit.Text = nombre;
             form.URLPrincipaltextEdit.Text = "https://sat.example/" + nombre;
             return form.Guardar();
-        }
-
-        private static void NewProject()
-        {
-            string dir = Path.Combine(Path.GetTempPath(), "nf_screens_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            File.WriteAllLines(Path.Combine(dir, "Nasa.cfg"), new[]
-            {
-                "ProjectName=Pruebas", "Server=" + dir, "Username=sa", "Password=x",
-                "DbSystem=NavFiscal", "DbPass=NavFiscal", "DbEstuder=NavFiscal"
-            });
-            GLOBAL.CONFIG = new CLS_Config99("Nasa", dir);
-            GLOBAL.CONFIG.Read();
-            new NavegadorFiscalWinForms.Classes.ChkNavegacionFiscal().ExecuteAssemblyBookStructure();
         }
     }
 }
