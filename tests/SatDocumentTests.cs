@@ -62,12 +62,7 @@ namespace Tests
         [Fact]
         public void SignString_SignsWithEncryptedSatKey()
         {
-            var keys = new Org.BouncyCastle.Crypto.Generators.RsaKeyPairGenerator();
-            keys.Init(new Org.BouncyCastle.Crypto.KeyGenerationParameters(new Org.BouncyCastle.Security.SecureRandom(), 1024));
-            var pair = keys.GenerateKeyPair();
-            var pkcs8 = new Org.BouncyCastle.OpenSsl.Pkcs8Generator(pair.Private, Org.BouncyCastle.OpenSsl.Pkcs8Generator.PbeSha1_3DES) { Password = "clave".ToCharArray() };
-            string keyPath = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".key");
-            File.WriteAllBytes(keyPath, pkcs8.Generate().Content);
+            var pair = TestProject.Fiel(Path.GetTempPath(), "clave", out string cer, out string keyPath);
 
             string signed = new NavegacionFiscalCore.BusinessLayer.Classes.CLS_Opensslkey().SignString(keyPath, "clave", "token|XAXX010101000|123");
 
@@ -76,7 +71,24 @@ namespace Tests
             byte[] data = Encoding.UTF8.GetBytes("token|XAXX010101000|123");
             verifier.BlockUpdate(data, 0, data.Length);
             Assert.True(verifier.VerifySignature(Convert.FromBase64String(signed)));
-            File.Delete(keyPath);
+        }
+
+        [Fact]
+        public void EFirmaLogin_LoadsTheCertificate_AndGoesOnToItsSerialNumber()
+        {
+            TestProject.Fiel(TestProject.New(), "clave", out string cer, out string key);
+            var feedBack = new CLS_AssemblyManager.FeedBack();
+            var document = new NavegacionFiscalCore.BusinessLayer.Classes.CLS_SATDocument
+            {
+                AssemblyFeedBack = feedBack,
+                FielConfig = new CLS_FielTemporalInfo { RutaCertificado = cer, RutaKey = key, ClavePrivada = "clave", RFC = "XAXX010101000" }
+            };
+
+            // The stand-in has no page here, so the run stops at the first page step after the certificate.
+            var login = typeof(NavegacionFiscalCore.BusinessLayer.Classes.CLS_SATDocument).GetMethod("EFirmaLogin", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            Exception error = Assert.Throws<System.Reflection.TargetInvocationException>(() => login.Invoke(document, null)).InnerException;
+            Assert.DoesNotContain("immutable", error.Message);
+            Assert.StartsWith("11:", feedBack.Last.Description);
         }
 
         /// <summary>Sends the Opinión through CLS_DownloadFile_BAL to a one-message SMTP listener and returns what it received.</summary>

@@ -1,8 +1,17 @@
 using System;
 using System.IO;
+using System.Text;
 using NASA.PROCNASA;
 using NASA.PROCNASA.BusinessLayer;
 using NavegadorFiscalWinForms.Classes;
+using Org.BouncyCastle.Asn1.X509;
+using Org.BouncyCastle.Crypto;
+using Org.BouncyCastle.Crypto.Generators;
+using Org.BouncyCastle.Crypto.Operators;
+using Org.BouncyCastle.Math;
+using Org.BouncyCastle.OpenSsl;
+using Org.BouncyCastle.Security;
+using Org.BouncyCastle.X509;
 
 namespace Tests
 {
@@ -26,6 +35,25 @@ namespace Tests
             string dir = New();
             new ChkNavegacionFiscal().ExecuteAssemblyBookStructure();
             return dir;
+        }
+
+        /// <summary>An e.firma made for the test in the folder: a self-signed .cer and its .key (PKCS#8 encrypted with the password).</summary>
+        public static AsymmetricCipherKeyPair Fiel(string dir, string password, out string cer, out string key)
+        {
+            var keys = new RsaKeyPairGenerator();
+            keys.Init(new KeyGenerationParameters(new SecureRandom(), 1024));
+            AsymmetricCipherKeyPair pair = keys.GenerateKeyPair();
+            var certificate = new X509V3CertificateGenerator();
+            certificate.SetSerialNumber(new BigInteger(1, Encoding.ASCII.GetBytes("00001000000500000001")));
+            certificate.SetIssuerDN(new X509Name("CN=Prueba"));
+            certificate.SetSubjectDN(new X509Name("CN=Prueba"));
+            certificate.SetNotBefore(DateTime.UtcNow.AddDays(-1));
+            certificate.SetNotAfter(DateTime.UtcNow.AddYears(4));
+            certificate.SetPublicKey(pair.Public);
+            string name = Path.Combine(dir, Guid.NewGuid().ToString("N"));
+            File.WriteAllBytes(cer = name + ".cer", certificate.Generate(new Asn1SignatureFactory("SHA256WITHRSA", pair.Private)).GetEncoded());
+            File.WriteAllBytes(key = name + ".key", new Pkcs8Generator(pair.Private, Pkcs8Generator.PbeSha1_3DES) { Password = password.ToCharArray() }.Generate().Content);
+            return pair;
         }
     }
 }

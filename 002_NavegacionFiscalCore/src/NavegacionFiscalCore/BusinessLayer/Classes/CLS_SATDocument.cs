@@ -706,10 +706,9 @@ namespace NavegacionFiscalCore.BusinessLayer.Classes
 
                 // The certificate is loaded from the file's bytes, and only its serial number and
                 // expiration date are used.
-                X509Certificate2 oCertificate = new X509Certificate2();
                 byte[] certificate = CLS_SatWebBase.ReadFile(FielConfig.RutaCertificado);
 
-                oCertificate.Import(certificate);
+                X509Certificate2 oCertificate = new X509Certificate2(certificate);
 
                 string SNString = oCertificate.SerialNumber;
 
