@@ -54,6 +54,36 @@ namespace Tests
         }
 
         [Fact]
+        public void SatFiel_RightPasswordStored_WrongOneRefusedWithMessage()
+        {
+            string dir = TestProject.WithBooks();
+            // The company, as its screen (NFD) writes it.
+            NASA.CONSOFT.CoreFoundation.Common.DataLayer.Functions.InsertinBook("eFact_CompanyInfo", new List<NASA.CONSOFT.CoreFoundation.Common.DataLayer.CLS_FieldValues>
+            {
+                new NASA.CONSOFT.CoreFoundation.Common.DataLayer.CLS_FieldValues("Rfc", "XAXX010101000", NASA.CONSOFT.CoreFoundation.Common.DataLayer.ModEnums.FieldType.TEXT)
+            }, null, null);
+            TestProject.Fiel(dir, "clave", out string cer, out string key);
+            var form = new CredentialsBrowserForm();
+            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
+            var callBack = new NavegacionFiscalCore.BackgroundTask.CLS_BackgroundCallBack();
+            var errors = new List<string>();
+            callBack.GralCallBack += (s, e) => { if (e.Response.StepCustom == "ERROR") errors.Add(e.Response.MssgError); };
+            typeof(CredentialsBrowserForm).GetField("CallBack", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(form, callBack);
+            form.ebtnCertificateFileSAT.Text = cer;
+            form.ebtnKeyFileSAT.Text = key;
+
+            form.txtPasswordSAT.Text = "clave";
+            form.UploadFielSAT();
+            Assert.Empty(errors);
+            Assert.Equal("clave", new CLS_FielTemporal_BAL().GetFIELInfo().ClavePrivada);
+
+            form.txtPasswordSAT.Text = "otra";
+            form.UploadFielSAT();
+            Assert.StartsWith("UploadFiel:", Assert.Single(errors));
+            Assert.Equal("clave", new CLS_FielTemporal_BAL().GetFIELInfo().ClavePrivada);
+        }
+
+        [Fact]
         public void Template_SavedWithStatus_RecipientListed_FoundByTheMail()
         {
             TestProject.WithBooks();

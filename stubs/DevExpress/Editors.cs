@@ -117,7 +117,7 @@ namespace DevExpress.XtraEditors
             int i = Box.SelectedIndex;
             Box.Items.Clear();
             Box.Items.AddRange(Properties.Items.ToArray());
-            if (i < Box.Items.Count) Box.SelectedIndex = i;
+            Box.SelectedIndex = i >= 0 && i < Box.Items.Count ? i : Properties.Items.IndexOf(editValue);
         }
         public new RepositoryItemComboBox Properties => (RepositoryItemComboBox)base.Properties;
         public int SelectedIndex { get => Box.SelectedIndex; set => Box.SelectedIndex = value; }

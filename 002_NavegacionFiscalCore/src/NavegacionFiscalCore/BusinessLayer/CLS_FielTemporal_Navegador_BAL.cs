@@ -62,11 +62,13 @@ namespace NavegacionFiscalCore.BusinessLayer
         }
 
         /// <summary>
-        /// Lee la vigencia del certificado (.cer) recién cargado para el expediente ExpId.
+        /// Lee la vigencia del certificado (.cer) recién cargado para el expediente ExpId; falla si la
+        /// llave (.key) no abre con Password o no es la del certificado.
         /// </summary>
         public CLS_FielTemporal_Navegador_Info GetFIELInfoByTempFile(int ExpId, string RutaCertificado, string RutaKey, string Password, string Tipo)
         {
             X509Certificate2 certificado = new X509Certificate2(File.ReadAllBytes(RutaCertificado));
+            new Classes.CLS_Opensslkey().ValidateKey(RutaCertificado, RutaKey, Password);
             CLS_FielTemporal_Navegador_Info info = new CLS_FielTemporal_Navegador_Info();
             info.Id = ExpId;
             info.RutaCertificado = RutaCertificado;

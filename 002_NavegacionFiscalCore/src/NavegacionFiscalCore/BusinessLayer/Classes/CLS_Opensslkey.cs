@@ -1,5 +1,7 @@
 using Org.BouncyCastle.Crypto;
+using Org.BouncyCastle.Crypto.Parameters;
 using Org.BouncyCastle.Security;
+using Org.BouncyCastle.X509;
 using System;
 using System.IO;
 using System.Text;
@@ -16,12 +18,36 @@ namespace NavegacionFiscalCore.BusinessLayer.Classes
         /// </summary>
         public string SignString(string KeyPath, string Password, string Text)
         {
-            AsymmetricKeyParameter key = PrivateKeyFactory.DecryptKey(Password.ToCharArray(), File.ReadAllBytes(KeyPath));
+            AsymmetricKeyParameter key = ReadKey(KeyPath, Password);
             ISigner signer = SignerUtilities.GetSigner("SHA256withRSA");
             signer.Init(true, key);
             byte[] data = Encoding.UTF8.GetBytes(Text);
             signer.BlockUpdate(data, 0, data.Length);
             return Convert.ToBase64String(signer.GenerateSignature());
+        }
+
+        /// <summary>
+        /// Abre la llave (.key) con su contraseña y verifica que sea la del certificado (.cer)
+        /// </summary>
+        public void ValidateKey(string CertificatePath, string KeyPath, string Password)
+        {
+            AsymmetricKeyParameter key;
+            try
+            {
+                key = ReadKey(KeyPath, Password);
+            }
+            catch (Exception)
+            {
+                throw new Exception("No se pudo abrir la clave privada (.key): verifique la contraseña");
+            }
+            X509Certificate certificate = new X509CertificateParser().ReadCertificate(File.ReadAllBytes(CertificatePath));
+            if (!(key is RsaKeyParameters rsa) || !rsa.Modulus.Equals(((RsaKeyParameters)certificate.GetPublicKey()).Modulus))
+                throw new Exception("La clave privada (.key) no corresponde al certificado (.cer)");
+        }
+
+        private static AsymmetricKeyParameter ReadKey(string KeyPath, string Password)
+        {
+            return PrivateKeyFactory.DecryptKey(Password.ToCharArray(), File.ReadAllBytes(KeyPath));
         }
     }
 }
