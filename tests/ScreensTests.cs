@@ -8,6 +8,7 @@ using NASA.PROCNASA.BusinessLayer;
 using NavegacionFiscalCore.BusinessLayer;
 using NavegacionFiscalCore.EntityObjects;
 using NavegadorFiscalWinForms.Forms;
+using NavegadorFiscalWinForms.Forms.Configuración;
 using NavegadorFiscalWinForms.Forms.Navegador;
 using Xunit;
 using static NavegacionFiscalCore.EntityObjects.CLS_Enums_Info;
@@ -64,11 +65,7 @@ namespace Tests
             }, null, null);
             TestProject.Fiel(dir, "clave", out string cer, out string key);
             var form = new CredentialsBrowserForm();
-            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
-            var callBack = new NavegacionFiscalCore.BackgroundTask.CLS_BackgroundCallBack();
-            var errors = new List<string>();
-            callBack.GralCallBack += (s, e) => { if (e.Response.StepCustom == "ERROR") errors.Add(e.Response.MssgError); };
-            typeof(CredentialsBrowserForm).GetField("CallBack", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(form, callBack);
+            var errors = Errors(form, "CallBack");
             form.ebtnCertificateFileSAT.Text = cer;
             form.ebtnKeyFileSAT.Text = key;
 
@@ -81,6 +78,22 @@ namespace Tests
             form.UploadFielSAT();
             Assert.StartsWith("UploadFiel:", Assert.Single(errors));
             Assert.Equal("clave", new CLS_FielTemporal_BAL().GetFIELInfo().ClavePrivada);
+        }
+
+        [Fact]
+        public void PermissionWizard_PortalWithoutPages_LaterPortalsStillLoad()
+        {
+            TestProject.WithBooks();
+            var tree = new DevExpress.XtraTreeList.TreeList();
+            NewPage(tree, 0, 0, "Constancia");
+            NewPage(tree, 0, 0, "Ventanilla", CatalogoURL.VUCEM);
+            var form = new NavigationPermissionsForm();
+            var errors = Errors(form, "callBack");
+
+            typeof(NavigationPermissionsForm).GetMethod("AsignacionPermisowizardPage_PageInit", Private).Invoke(form, new object[] { null, EventArgs.Empty });
+            Assert.Empty(errors);
+            var vucem = (DataTable)((DevExpress.XtraTreeList.TreeList)typeof(NavigationPermissionsForm).GetField("PVUCEMtreeList", Private).GetValue(form)).DataSource;
+            Assert.Equal("Ventanilla", vucem.Rows.Cast<DataRow>().Single()["Nombre"]);
         }
 
         [Fact]
@@ -134,9 +147,22 @@ namespace Tests
             Assert.Equal("Acuse", form.DownloadTaskInfo.Subject);
         }
 
-        private static bool NewPage(DevExpress.XtraTreeList.TreeList tree, int clave, int idPadre, string nombre)
+        private const System.Reflection.BindingFlags Private = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+
+        /// <summary>Gives the form a background callback raised on this thread (as the form's own is when it runs) and returns the errors it reports.</summary>
+        private static List<string> Errors(System.Windows.Forms.Form form, string field)
         {
-            var form = new xNFC220010(Accion.Agregar, (int)CatalogoURL.SAT, clave, idPadre, tree);
+            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
+            var callBack = new NavegacionFiscalCore.BackgroundTask.CLS_BackgroundCallBack();
+            var errors = new List<string>();
+            callBack.GralCallBack += (s, e) => { if (e.Response.StepCustom == "ERROR") errors.Add(e.Response.MssgError); };
+            form.GetType().GetField(field, Private).SetValue(form, callBack);
+            return errors;
+        }
+
+        private static bool NewPage(DevExpress.XtraTreeList.TreeList tree, int clave, int idPadre, string nombre, CatalogoURL catalogo = CatalogoURL.SAT)
+        {
+            var form = new xNFC220010(Accion.Agregar, (int)catalogo, clave, idPadre, tree);
             form.NombretextEdit.Text = nombre;
             form.URLPrincipaltextEdit.Text = "https://sat.example/" + nombre;
             return form.Guardar();

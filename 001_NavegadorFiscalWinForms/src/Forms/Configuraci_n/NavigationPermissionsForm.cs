@@ -401,14 +401,10 @@ namespace NavegadorFiscalWinForms.Forms.Configuración
                     DataRow[] COMPRANETRows = dt.Select(string.Format("Seccion='{0}'", CLS_Enums_Info.TypeBrowser.COMPRANET));
                     DataRow[] PEMEXRows = dt.Select(string.Format("Seccion='{0}'", CLS_Enums_Info.TypeBrowser.PEMEX));
 
-                    // CopyToDataTable throws when the array is empty, so the first four portals
-                    // must have at least one row; otherwise the inner catch reports the error and
-                    // the remaining portals stay unloaded. The later portals are guarded by a
-                    // length check instead.
-                    PSattreeList.DataSource = SATRows.CopyToDataTable();
-                    PImsstreeList.DataSource = IMSSRows.CopyToDataTable();
-                    PInfonavittreeList.DataSource = INFONAVITRows.CopyToDataTable();
-                    PCofepristreeList.DataSource = COFEPRISRows.CopyToDataTable();
+                    if (SATRows.Length > 0) PSattreeList.DataSource = SATRows.CopyToDataTable();
+                    if (IMSSRows.Length > 0) PImsstreeList.DataSource = IMSSRows.CopyToDataTable();
+                    if (INFONAVITRows.Length > 0) PInfonavittreeList.DataSource = INFONAVITRows.CopyToDataTable();
+                    if (COFEPRISRows.Length > 0) PCofepristreeList.DataSource = COFEPRISRows.CopyToDataTable();
 
                     if (VUCEMRows.Length > 0)
                     {
