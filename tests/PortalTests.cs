@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
 using NASA.PROCNASA;
 using NASA.PROCNASA.BusinessLayer;
 using NavegacionFiscalCore.BackgroundTask;
@@ -107,6 +108,25 @@ namespace Tests
             Assert.Equal("Afiliación", menu.Rows[0]["Nombre"].ToString());
             imss.CheckPermition("https://idse.imss.gob.mx/imss/emision");
             Assert.True(imss.IsError);
+        }
+
+        [Fact]
+        public void Compranet_LoadDataURL_ListsGrantedCompranetPages_NotProcuraOnes()
+        {
+            PrepararBase("Personalizado");
+            var urls = new CLS_URLNavegador_DAL();
+            var grants = new CLS_URLPermisosNavegador_DAL();
+            foreach (var page in new[] { "COMPRANET|Licitaciones|True", "COMPRANET|Contratos|False", "PROCURA|Proveedores|True" })
+            {
+                string[] p = page.Split('|');
+                int id = urls.Insert(new CLS_URLNavegador_Info { Nombre = p[1], URLPrincipal = "https://compranet.example/" + p[1], URLFinal = "", URLCIEC = "NO APLICA", URLFIEL = "NO APLICA", Seccion = p[0], Principal = true });
+                grants.Insert(new CLS_URLPermisosNavegador_Info { idURL = id, idPadre = 0, Permiso = bool.Parse(p[2]), idUsuario = 1, idGrupo = 0, idPuesto = 0 });
+            }
+
+            DataTable menu = new CLS_WebBrowserCompranet(new EO.WebBrowser.WebView(), CallBack()).LoadDataURL();
+            Assert.True(menu != null, string.Join("; ", eventos.ConvertAll(x => x.MssgError)));
+            Assert.Equal("Licitaciones", Assert.Single(menu.Rows.Cast<DataRow>())["Nombre"]);
+            Assert.Equal("Proveedores", Assert.Single(new CLS_WebBrowserProcura(new EO.WebBrowser.WebView(), CallBack()).LoadDataURL().Rows.Cast<DataRow>())["Nombre"]);
         }
     }
 }

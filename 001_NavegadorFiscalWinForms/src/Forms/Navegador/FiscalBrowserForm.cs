@@ -103,7 +103,7 @@ namespace NavegadorFiscalWinForms.Forms.Navegador
                         WebViewBase = new CLS_WebBrowserSISCON(BaseWebView, callBack); 
                         break;
                     case TypeBrowser.COMPRANET:
-                        WebViewBase = new CLS_WebBrowserProcura(BaseWebView, callBack);
+                        WebViewBase = new CLS_WebBrowserCompranet(BaseWebView, callBack);
                         break;
                     case TypeBrowser.PEMEX:
                         WebViewBase = new CLS_WebBrowserPEMEX1(BaseWebView, callBack);

@@ -51,6 +51,11 @@ namespace NavegadorFiscalCore.Classes
         public int IdNRP;
         public bool Showhelp;
 
+        /// <summary>
+        /// La sección del catálogo de páginas (y de sus permisos) que lee este navegador.
+        /// </summary>
+        protected virtual string Seccion => "PROCURA";
+
         #endregion
 
         #region Constructor por Default
@@ -857,11 +862,11 @@ namespace NavegadorFiscalCore.Classes
                 string IDGrupos = "";
                 if (PermisoUsuarioNavegacion.Permiso == "Total")
                 {
-                    dtURLSPermitidas = BAL.GetUrlnavegador("PROCURA");
+                    dtURLSPermitidas = BAL.GetUrlnavegador(Seccion);
                 }
                 else
                 {
-                    dtURLSPermitidas = new CLS_PermisosNavegador_BAL().GetURLsByUserPermitidas("PROCURA", gUserIdDefault, gUserGruposDefault, gUserPuestoDefault);
+                    dtURLSPermitidas = new CLS_PermisosNavegador_BAL().GetURLsByUserPermitidas(Seccion, gUserIdDefault, gUserGruposDefault, gUserPuestoDefault);
                     // This text is appended to the DataTable.Select filter, giving for example
                     // "principal='True' and Principal=1".
                     IDGrupos += "and Principal=1";
