@@ -21,7 +21,7 @@ namespace DevExpress.XtraGrid
             BackgroundColor = System.Drawing.SystemColors.Window
         };
         object dataSource;
-        public GridControl() { Controls.Add(Grid); }
+        public GridControl() { Controls.Add(Grid); Grid.DoubleClick += (s, e) => OnDoubleClick(e); }
         public object DataSource { get => dataSource; set { dataSource = value; (MainView as DevExpress.XtraGrid.Views.Grid.GridView)?.Bind(); } }
         public DevExpress.XtraGrid.Views.Base.BaseView MainView { get; set; }
         public object MenuManager { get; set; }
