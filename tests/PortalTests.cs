@@ -21,11 +21,7 @@ namespace Tests
 
         private CLS_BackgroundCallBack CallBack()
         {
-            // No synchronization context: the handlers' events are raised at once, on this thread.
-            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
-            var cb = new CLS_BackgroundCallBack();
-            cb.GralCallBack += (s, e) => eventos.Add(e.Response);
-            return cb;
+            return TestProject.CallBack(eventos.Add);
         }
 
         private static DataTable Permitidas(string urlprincipal, string urlfinal)

@@ -152,11 +152,8 @@ namespace Tests
         /// <summary>Gives the form a background callback raised on this thread (as the form's own is when it runs) and returns the errors it reports.</summary>
         private static List<string> Errors(System.Windows.Forms.Form form, string field)
         {
-            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
-            var callBack = new NavegacionFiscalCore.BackgroundTask.CLS_BackgroundCallBack();
             var errors = new List<string>();
-            callBack.GralCallBack += (s, e) => { if (e.Response.StepCustom == "ERROR") errors.Add(e.Response.MssgError); };
-            form.GetType().GetField(field, Private).SetValue(form, callBack);
+            form.GetType().GetField(field, Private).SetValue(form, TestProject.CallBack(r => { if (r.StepCustom == "ERROR") errors.Add(r.MssgError); }));
             return errors;
         }
 

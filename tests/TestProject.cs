@@ -3,6 +3,7 @@ using System.IO;
 using System.Text;
 using NASA.PROCNASA;
 using NASA.PROCNASA.BusinessLayer;
+using NavegacionFiscalCore.BackgroundTask;
 using NavegadorFiscalWinForms.Classes;
 using Org.BouncyCastle.Asn1.X509;
 using Org.BouncyCastle.Crypto;
@@ -35,6 +36,15 @@ namespace Tests
             string dir = New();
             new ChkNavegacionFiscal().ExecuteAssemblyBookStructure();
             return dir;
+        }
+
+        /// <summary>A background callback with no synchronization context, so the screens' and handlers' events are raised at once, on this thread, each handed to seen.</summary>
+        public static CLS_BackgroundCallBack CallBack(Action<CLS_BackgroundResponseInfo> seen)
+        {
+            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
+            var callBack = new CLS_BackgroundCallBack();
+            callBack.GralCallBack += (s, e) => seen(e.Response);
+            return callBack;
         }
 
         /// <summary>An e.firma made for the test in the folder: a self-signed .cer and its .key (PKCS#8 encrypted with the password).</summary>

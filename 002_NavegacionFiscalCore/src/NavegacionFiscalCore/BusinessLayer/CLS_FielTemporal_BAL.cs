@@ -53,7 +53,7 @@ namespace NavegacionFiscalCore.BusinessLayer
         public CLS_FielTemporalInfo GetFIELInfoByTempFile(int ExpId, string RutaCertificado, string RutaKey, string Password)
         {
             X509Certificate2 certificado = new X509Certificate2(File.ReadAllBytes(RutaCertificado));
-            new Classes.CLS_Opensslkey().ValidateKey(RutaCertificado, RutaKey, Password);
+            new Classes.CLS_Opensslkey().ValidateKey(certificado, RutaKey, Password);
             CLS_FielTemporalInfo info = new CLS_FielTemporalInfo();
             info.Id = ExpId;
             info.RutaCertificado = RutaCertificado;

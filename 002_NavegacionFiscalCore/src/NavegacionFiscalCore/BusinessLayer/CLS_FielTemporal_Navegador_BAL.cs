@@ -68,7 +68,7 @@ namespace NavegacionFiscalCore.BusinessLayer
         public CLS_FielTemporal_Navegador_Info GetFIELInfoByTempFile(int ExpId, string RutaCertificado, string RutaKey, string Password, string Tipo)
         {
             X509Certificate2 certificado = new X509Certificate2(File.ReadAllBytes(RutaCertificado));
-            new Classes.CLS_Opensslkey().ValidateKey(RutaCertificado, RutaKey, Password);
+            new Classes.CLS_Opensslkey().ValidateKey(certificado, RutaKey, Password);
             CLS_FielTemporal_Navegador_Info info = new CLS_FielTemporal_Navegador_Info();
             info.Id = ExpId;
             info.RutaCertificado = RutaCertificado;

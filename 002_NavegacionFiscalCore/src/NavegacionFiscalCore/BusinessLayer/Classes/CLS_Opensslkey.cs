@@ -1,7 +1,6 @@
 using Org.BouncyCastle.Crypto;
 using Org.BouncyCastle.Crypto.Parameters;
 using Org.BouncyCastle.Security;
-using Org.BouncyCastle.X509;
 using System;
 using System.IO;
 using System.Text;
@@ -27,9 +26,9 @@ namespace NavegacionFiscalCore.BusinessLayer.Classes
         }
 
         /// <summary>
-        /// Abre la llave (.key) con su contraseña y verifica que sea la del certificado (.cer)
+        /// Abre la llave (.key) con su contraseña y verifica que sea la del certificado (.cer) ya leído
         /// </summary>
-        public void ValidateKey(string CertificatePath, string KeyPath, string Password)
+        public void ValidateKey(System.Security.Cryptography.X509Certificates.X509Certificate2 Certificate, string KeyPath, string Password)
         {
             AsymmetricKeyParameter key;
             try
@@ -40,8 +39,7 @@ namespace NavegacionFiscalCore.BusinessLayer.Classes
             {
                 throw new Exception("No se pudo abrir la clave privada (.key): verifique la contraseña");
             }
-            X509Certificate certificate = new X509CertificateParser().ReadCertificate(File.ReadAllBytes(CertificatePath));
-            if (!(key is RsaKeyParameters rsa) || !rsa.Modulus.Equals(((RsaKeyParameters)certificate.GetPublicKey()).Modulus))
+            if (!(key is RsaKeyParameters rsa) || !rsa.Modulus.Equals(((RsaKeyParameters)DotNetUtilities.FromX509Certificate(Certificate).GetPublicKey()).Modulus))
                 throw new Exception("La clave privada (.key) no corresponde al certificado (.cer)");
         }
 
