@@ -55,14 +55,9 @@ namespace Tests
         }
 
         [Fact]
-        public void SatFiel_RightPasswordStored_WrongOneRefusedWithMessage()
+        public void SatFiel_RightPasswordStored_WrongOneRefusedWithMessage_FilesKept()
         {
-            string dir = TestProject.WithBooks();
-            // The company, as its screen (NFD) writes it.
-            NASA.CONSOFT.CoreFoundation.Common.DataLayer.Functions.InsertinBook("eFact_CompanyInfo", new List<NASA.CONSOFT.CoreFoundation.Common.DataLayer.CLS_FieldValues>
-            {
-                new NASA.CONSOFT.CoreFoundation.Common.DataLayer.CLS_FieldValues("Rfc", "XAXX010101000", NASA.CONSOFT.CoreFoundation.Common.DataLayer.ModEnums.FieldType.TEXT)
-            }, null, null);
+            string dir = WithCompany();
             TestProject.Fiel(dir, "clave", out string cer, out string key);
             var form = new CredentialsBrowserForm();
             var errors = Errors(form, "CallBack");
@@ -74,10 +69,37 @@ namespace Tests
             Assert.Empty(errors);
             Assert.Equal("clave", new CLS_FielTemporal_BAL().GetFIELInfo().ClavePrivada);
 
+            // Another e.firma with a wrong password: the record keeps the first one's password and files.
+            TestProject.Fiel(dir, "clave", out string otherCer, out string otherKey);
+            form.ebtnCertificateFileSAT.Text = otherCer;
+            form.ebtnKeyFileSAT.Text = otherKey;
             form.txtPasswordSAT.Text = "otra";
             form.UploadFielSAT();
             Assert.StartsWith("UploadFiel:", Assert.Single(errors));
-            Assert.Equal("clave", new CLS_FielTemporal_BAL().GetFIELInfo().ClavePrivada);
+            CLS_FielTemporalInfo stored = new CLS_FielTemporal_BAL().GetFIELInfo();
+            Assert.Equal("clave", stored.ClavePrivada);
+            Assert.Equal(new[] { Path.GetFileName(cer), Path.GetFileName(key) }, Attached("Aud_FielTemporal", stored.Id));
+        }
+
+        [Fact]
+        public void CofeprisFiel_WrongPasswordRefused_ThenStoredWithItsValidityAndFiles()
+        {
+            string dir = WithCompany();
+            TestProject.Fiel(dir, "clave", out string cer, out string key);
+            var form = new CredentialsBrowserForm();
+            var errors = Errors(form, "CallBack");
+            form.ebtnCertificateFile.Text = cer;
+            form.ebtnKeyFile.Text = key;
+            form.txtPassword.Text = "otra";
+            form.UploadFiel();
+            Assert.StartsWith("UploadFiel:", Assert.Single(errors));
+
+            form.txtPassword.Text = "clave";
+            form.UploadFiel();
+            Assert.Single(errors);
+            CLS_FielTemporal_Navegador_Info stored = new CLS_FielTemporal_Navegador_BAL().GetFIELInfo("COFEPRIS");
+            Assert.Equal(new System.Security.Cryptography.X509Certificates.X509Certificate2(cer).NotAfter, stored.ValidoHasta);
+            Assert.Equal(new[] { Path.GetFileName(cer), Path.GetFileName(key) }, Attached("FielTemporal_Navegador", stored.Id));
         }
 
         [Fact]
@@ -150,6 +172,24 @@ namespace Tests
         private const System.Reflection.BindingFlags Private = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
 
         /// <summary>Gives the form a background callback raised on this thread (as the form's own is when it runs) and returns the errors it reports.</summary>
+        /// <summary>A project with the books and the company, as its screen (NFD) writes it.</summary>
+        private static string WithCompany()
+        {
+            string dir = TestProject.WithBooks();
+            NASA.CONSOFT.CoreFoundation.Common.DataLayer.Functions.InsertinBook("eFact_CompanyInfo", new List<NASA.CONSOFT.CoreFoundation.Common.DataLayer.CLS_FieldValues>
+            {
+                new NASA.CONSOFT.CoreFoundation.Common.DataLayer.CLS_FieldValues("Rfc", "XAXX010101000", NASA.CONSOFT.CoreFoundation.Common.DataLayer.ModEnums.FieldType.TEXT)
+            }, null, null);
+            return dir;
+        }
+
+        /// <summary>The names of the .cer and .key attached to a record of the book.</summary>
+        private static string[] Attached(string book, int id)
+        {
+            int bookId = new NASA.CONSOFT.CoreFoundation.eBook.BusinessLayer.CLS_Book().GetBook(book).Id;
+            return new[] { "RutaCertificado", "RutaKey" }.Select(f => new NASA.CONSOFT.CoreFoundation.eBook.BusinessLayer.CLS_FileFieldAttachmentBAL().GetFileName(bookId, "E", id, f)).ToArray();
+        }
+
         private static List<string> Errors(System.Windows.Forms.Form form, string field)
         {
             var errors = new List<string>();

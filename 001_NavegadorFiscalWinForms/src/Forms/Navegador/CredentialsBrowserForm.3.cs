@@ -238,6 +238,11 @@ namespace NavegadorFiscalWinForms.Forms.Navegador
                     // A fresh id is taken on every upload, so the files go to a new expediente
                     // rather than an existing one.
                     var ExpId = new CLS_FielTemporal_Navegador_BAL().GetNexId();
+                    // The .cer/.key and password are checked before any file is attached, so a
+                    // refused upload leaves nothing under ExpId. The typed password is passed here
+                    // unencoded, while the Codifica_ result in MyCert.Password is what ends up in
+                    // ClavePrivada.
+                    MyFielTemp = new CLS_FielTemporal_Navegador_BAL().GetFIELInfoByTempFile(ExpId, MyCert.CetificateFile, MyCert.KeyFile, txtPassword.Text,AccessTypeFile);
                     #region Obteniendo libro y campos Expediente
                     var MyBookBal = new CLS_Book();
                     var MyBookE = new CLS_BookInfo();
@@ -257,17 +262,13 @@ namespace NavegadorFiscalWinForms.Forms.Navegador
                     #endregion
 
                     #region Buscando Datos de la Compañía FIEL
-                    // Both uploads must report success before the validity dates are read and the
-                    // record is saved.
+                    // Both uploads must report success before the record is saved.
                     if (x1Result && x2Result)
                     {
                         var MyCompBal = new CLS_CompaniaBAL();
                         var MyComp = new CLS_CompaniaInfo();
                         MyComp = MyCompBal.GetCompaniaInfo();
                         #endregion
-                        // The typed password is passed here unencoded, while the Codifica_ result
-                        // in MyCert.Password is what ends up in ClavePrivada.
-                        MyFielTemp = new CLS_FielTemporal_Navegador_BAL().GetFIELInfoByTempFile(ExpId, MyCert.CetificateFile, MyCert.KeyFile, txtPassword.Text,AccessTypeFile);
 
                         // MyFiel is never assigned before this point, so a new record is always
                         // created.
@@ -566,6 +567,9 @@ namespace NavegadorFiscalWinForms.Forms.Navegador
                     // an existing record with Id 7 gives ExpId 7, so the files and Save both
                     // target record 7 again.
                     int ExpId = MyFiel == null ? 1 : MyFiel.Id;
+                    // The .cer/.key and password are checked before the files are attached, so a
+                    // refused upload leaves the stored files as they were.
+                    MyFielTemp = new CLS_FielTemporal_BAL().GetFIELInfoByTempFile(ExpId, MyCert.CetificateFile, MyCert.KeyFile, MyCert.Password);
 
                     #region Obteniendo libro y campos Expediente
                     CLS_Book MyBookBal = new CLS_Book();
@@ -595,7 +599,6 @@ namespace NavegadorFiscalWinForms.Forms.Navegador
                         CLS_CompaniaInfo MyComp = new CLS_CompaniaInfo();
                         MyComp = MyCompBal.GetCompaniaInfo();
                         #endregion
-                        MyFielTemp = new CLS_FielTemporal_BAL().GetFIELInfoByTempFile(ExpId, MyCert.CetificateFile, MyCert.KeyFile, MyCert.Password);
 
                         if (MyFiel == null)
                         {

@@ -47,7 +47,7 @@ namespace NavegacionFiscalCore.BusinessLayer
         }
 
         /// <summary>
-        /// Lee la vigencia del certificado (.cer) recién cargado para el expediente ExpId; falla si la
+        /// Lee la vigencia del certificado (.cer) que se va a cargar en el expediente ExpId; falla si la
         /// llave (.key) no abre con Password o no es la del certificado.
         /// </summary>
         public CLS_FielTemporalInfo GetFIELInfoByTempFile(int ExpId, string RutaCertificado, string RutaKey, string Password)
