@@ -171,7 +171,6 @@ namespace Tests
 
         private const System.Reflection.BindingFlags Private = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
 
-        /// <summary>Gives the form a background callback raised on this thread (as the form's own is when it runs) and returns the errors it reports.</summary>
         /// <summary>A project with the books and the company, as its screen (NFD) writes it.</summary>
         private static string WithCompany()
         {
@@ -190,6 +189,7 @@ namespace Tests
             return new[] { "RutaCertificado", "RutaKey" }.Select(f => new NASA.CONSOFT.CoreFoundation.eBook.BusinessLayer.CLS_FileFieldAttachmentBAL().GetFileName(bookId, "E", id, f)).ToArray();
         }
 
+        /// <summary>Gives the form a background callback raised on this thread (as the form's own is when it runs) and returns the errors it reports.</summary>
         private static List<string> Errors(System.Windows.Forms.Form form, string field)
         {
             var errors = new List<string>();
