@@ -166,11 +166,17 @@ namespace NavegadorFiscalWinForms.Forms
                 bEnableEvents = false;
                 Cursor = Cursors.WaitCursor;
 
+                TreeList treeListPaginas = GetTreelist();
+                if (treeListPaginas.GetAllCheckedNodes().Count() == 0)
+                {
+                    MessageBox.Show("Debe seleccionar una opción", "Información", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return;
+                }
                 // A "No" answer returns here, and the finally block still re-enables events and
                 // the cursor.
                 if (MessageBox.Show("¿Desea eliminar los registros seleccionados?", "Pregunta", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
 
-                EliminaURL(GetTreelist());
+                EliminaURL(treeListPaginas);
                 // The trees are reloaded from the database after deleting, so the removed nodes
                 // and their checks disappear.
                 LoadURL();
@@ -196,9 +202,15 @@ namespace NavegadorFiscalWinForms.Forms
             {
                 bEnableEvents = false;
                 Cursor = Cursors.WaitCursor;
+                TreeList treeListRelacion = GetTreelist();
+                if (treeListRelacion == null || treeListRelacion.GetAllCheckedNodes().Count() == 0)
+                {
+                    MessageBox.Show("Debe seleccionar una opción", "Información", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return;
+                }
                 if (MessageBox.Show("¿Desea eliminar los registros seleccionados?", "Pregunta", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
 
-                EliminarRelacion(GetTreelist());
+                EliminarRelacion(treeListRelacion);
                 LoadURL();
 
                 MessageBox.Show("Relacion eliminado correctamente", "Información", MessageBoxButtons.OK, MessageBoxIcon.Information);
