@@ -153,6 +153,13 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (CheckMode) { marked.Add(Key(row)); ShowMarks(); }
             else if (Grid != null && rowHandle < Grid.Rows.Count) Grid.Rows[rowHandle].Selected = true;
         }
+        public void UnselectRow(int rowHandle)
+        {
+            var row = GetRow(rowHandle);
+            if (row == null) return;
+            if (CheckMode) { marked.Remove(Key(row)); ShowMarks(); }
+            else if (Grid != null && rowHandle < Grid.Rows.Count) Grid.Rows[rowHandle].Selected = false;
+        }
         public void ClearSelection() { marked.Clear(); ShowMarks(); Grid?.ClearSelection(); }
         public GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
         public GridOptionsFind OptionsFind { get; } = new GridOptionsFind();

@@ -258,14 +258,14 @@ namespace NASA.CONSOFT.WinForms.Common
         public void ClearSelection() => view.ClearSelection();
     }
 
-    /// <summary>Check-mark selection on a grid view, as GridCheckBoxRowSelector, and rows ticked from code.</summary>
+    /// <summary>Check-mark selection on a grid view, as GridCheckBoxRowSelector, and rows ticked or unticked from code.</summary>
     public class GridCheckMarksSelection : GridCheckBoxRowSelector
     {
         public GridCheckMarksSelection(DevExpress.XtraGrid.Views.Grid.GridView view) : base(view) { }
 
         public void SelectRow(int row, bool select)
         {
-            if (select) view.SelectRow(row);
+            if (select) view.SelectRow(row); else view.UnselectRow(row);
         }
     }
 }

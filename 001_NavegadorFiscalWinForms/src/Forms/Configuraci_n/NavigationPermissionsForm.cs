@@ -678,8 +678,8 @@ namespace NavegadorFiscalWinForms.Forms.Configuración
         }
         /// <summary>
         /// Preselects the grid rows whose employer number already has a true Permiso for the chosen
-        /// user, group or position. Errors are swallowed, so a failed load simply leaves nothing
-        /// ticked.
+        /// user, group or position. Errors are reported through the ERROR callback, and a failed
+        /// load leaves nothing ticked.
         /// </summary>
         private void LoadPermisosInfonavit()
         {
@@ -687,6 +687,10 @@ namespace NavegadorFiscalWinForms.Forms.Configuración
             _dtRes =null;
             try
             {
+                for (int u = 0; u < gridViewCredInfonavit.RowCount; u++)
+                {
+                    TempGridCheckMarksSelection.SelectRow(u, false);
+                }
                 if (_IdUsuarioMinetra > 0)
                 {
                     _dtRes = cLS_PermisosNavegadorInfonavit_BAL.GetPermisoById(_IdUsuarioMinetra, _Tusr);
@@ -703,7 +707,7 @@ namespace NavegadorFiscalWinForms.Forms.Configuración
                     for (int i = 0; i < _dtRes.Rows.Count; i++)
                     {
                         // Permiso must be a boolean column; a DBNull would throw and end the
-                        // preselection through the swallowed catch.
+                        // preselection through the catch.
                         if ((bool)_dtRes.Rows[i]["Permiso"])
                         {
                             // Matches against the grid's Id column by row handle, so the grid must
@@ -723,7 +727,7 @@ namespace NavegadorFiscalWinForms.Forms.Configuración
             }
             catch (Exception ex)
             {
-                _ = ex.Message;
+                callBack.FireEvent(new CLS_BackgroundResponseInfo() { StepCustom = CLS_BPolicy.CLS_BackgroundResponseInfo_StepCustom.ERROR, MssgError = "LoadPermisosInfonavit: " + ex.Message });
             }
         }
         /// <summary>
