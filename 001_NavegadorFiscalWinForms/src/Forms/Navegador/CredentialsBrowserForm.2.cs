@@ -481,8 +481,9 @@ namespace NavegadorFiscalWinForms.Forms.Navegador
                     this.Cursor = Cursors.Default;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show("simpleButtonAceptar_Click: " + ex.Message, "Información", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 this.bEnableEvents = true;
                 this.Cursor = Cursors.Default;
             }
@@ -586,8 +587,9 @@ namespace NavegadorFiscalWinForms.Forms.Navegador
                     this.Cursor = Cursors.Default;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show("AceptSipreSimpleButton_Click: " + ex.Message, "Información", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 this.bEnableEvents = true;
                 this.Cursor = Cursors.Default;
             }
