@@ -97,8 +97,7 @@ namespace NavegadorFiscalWinForms.Forms.Navegador
 
                     MessageBox.Show("Usuario agregado", "Información", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
-                    // Events and cursor are restored, and the entry panel hidden, only on this
-                    // success path.
+                    // The entry panel is hidden only on this success path.
                     bEnableEvents = true;
                     Cursor = Cursors.Default;
 
@@ -106,12 +105,18 @@ namespace NavegadorFiscalWinForms.Forms.Navegador
                     this.CancelProcuSimpleButton.Enabled = true;
                     this.layoutControlItem44.Visibility = LayoutVisibility.Never;
                 }
+                else
+                {
+                    bEnableEvents = true;
+                    Cursor = Cursors.Default;
+                }
 
             }
             catch (Exception)
             {
                 // Restores events and cursor so the form is not left blocked after a failed save.
-                // No message is shown.
+                // The user is told the credentials were not saved.
+                MessageBox.Show("AceptarProcuSimpleButton_Click: [Err_] Las credenciales no pudieron ser guardadas.", "Información", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 bEnableEvents = true;
                 Cursor = Cursors.Default;
             }
@@ -738,8 +743,8 @@ namespace NavegadorFiscalWinForms.Forms.Navegador
 
                     MessageBox.Show("Credenciales guardadas.", "Información", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
-                    // Events, cursor and buttons are restored only after a valid save. The catch
-                    // block restores only events and cursor.
+                    // Buttons are restored only after a valid save. The else and catch blocks
+                    // restore only events and cursor.
                     bEnableEvents = true;
                     Cursor = Cursors.Default;
 
@@ -747,10 +752,16 @@ namespace NavegadorFiscalWinForms.Forms.Navegador
                     this.DelCredFPsimpleButton.Enabled = true;
                     this.AddCredentialsFPlayoutControlItem.Visibility = LayoutVisibility.Never;
                 }
+                else
+                {
+                    bEnableEvents = true;
+                    Cursor = Cursors.Default;
+                }
 
             }
             catch (Exception )
             {
+                MessageBox.Show("AceptFPsimpleButton_Click: [Err_] Las credenciales no pudieron ser guardadas.", "Información", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 bEnableEvents = true;
                 Cursor = Cursors.Default;
             }
