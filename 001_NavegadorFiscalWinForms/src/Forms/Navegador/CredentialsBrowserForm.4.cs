@@ -196,9 +196,17 @@ namespace NavegadorFiscalWinForms.Forms.Navegador
                     DeletePEMEXsimpleButton.Enabled = true;
                     PEMEXlayoutControlItem.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
                 }
+                else
+                {
+                    bEnableEvents = true;
+                    this.Cursor = Cursors.Default;
+                }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(String.Format("AceptarPEMEXsimpleButton_Click: [Err_] Las credenciales no pudieron ser guardadas. {0}", ex.Message),
+                                        "Información", MessageBoxButtons.OK,
+                                        MessageBoxIcon.Error);
                 // On an exception only events and the cursor are restored. The entry panel stays
                 // open and Add and Delete stay disabled.
                 bEnableEvents = true;
