@@ -484,6 +484,13 @@ namespace NavegacionFiscalCore.BusinessLayer.Procesos
                     /*Retorno*/
                     strResult = string.Format("{0}|{1}|{2}|||||||", 0, HasError ? "false" : "true", HasError ? string.Concat(ErrorList) : "OK");
                 }
+
+                /*Limpiar Error*/
+                if (ErrorList != null && ErrorList.Count > 0)
+                {
+                    ErrorList = new List<string>();
+                    HasError = false;
+                }
             }
         }
 
