@@ -214,14 +214,14 @@ namespace NavegacionFiscalCore.DataLayer
         /// </summary>
         public DataTable GetUrlnavegador()
         {
-            // Queries the literal table URLNavegador, not HeaderTableName.
-            return SqlHelper.ExecuteDatatable("SELECT NUM_DOC,nombre FROM URLNavegador WHERE NUM_DOC > 0", ConnectionString);
+            // Queries the resolved HeaderTableName.
+            return SqlHelper.ExecuteDatatable(String.Format("SELECT NUM_DOC,nombre FROM {0} WHERE NUM_DOC > 0", this.HeaderTableName), ConnectionString);
         }
         public DataTable GetUrlnavegador(string tipo)
         {
             // Single quotes are doubled so that tipo stays inside the string literal; a null tipo
             // is matched as an empty section.
-            return SqlHelper.ExecuteDatatable("SELECT NUM_DOC as idurl,Nombre,urlprincipal,urlfinal,URLCIEC,URLFIEL,principal FROM URLNavegador WHERE NUM_DOC > 0 and seccion='" + (tipo ?? string.Empty).Replace("'", "''") + "'", ConnectionString);
+            return SqlHelper.ExecuteDatatable("SELECT NUM_DOC as idurl,Nombre,urlprincipal,urlfinal,URLCIEC,URLFIEL,principal FROM " + this.HeaderTableName + " WHERE NUM_DOC > 0 and seccion='" + (tipo ?? string.Empty).Replace("'", "''") + "'", ConnectionString);
         }
         /// <summary>
         /// Builds a tree with per-user permissions. CLAVE is a row number ordered by NUM_DOC, and
@@ -235,7 +235,7 @@ namespace NavegacionFiscalCore.DataLayer
             // with several relation rows appears once per row.
             select.AppendLine("SELECT CAST(ROW_NUMBER() OVER (ORDER BY UrlN.NUM_DOC ASC) AS INT) AS CLAVE,CAST(0 AS INT) AS IDPADRE, CAST( UrlN.NUM_DOC AS [numeric](9, 0)) AS NUM_DOC,UrlN.Nombre,UrlN.Seccion,UrlN.Principal,CAST( ISNULL(UrlRN.idURLPadre,0) AS [numeric](9, 0)) as idURLPadre, CAST(0 AS BIT) AS Permiso");
             select.AppendLine("INTO #temp");
-            select.AppendLine("FROM URLNavegador UrlN");
+            select.AppendLine("FROM " + this.HeaderTableName + " UrlN");
             select.AppendLine("LEFT OUTER join URLRelacionNavegador UrlRN");
             select.AppendLine("ON UrlN.NUM_DOC = UrlRN.idUrl");
             select.AppendLine("WHERE UrlN.NUM_DOC > 0");
@@ -264,7 +264,7 @@ namespace NavegacionFiscalCore.DataLayer
             StringBuilder select = new StringBuilder();
             select.AppendLine("SELECT CAST(ROW_NUMBER() OVER (ORDER BY UrlN.NUM_DOC ASC) AS INT) AS CLAVE,CAST(0 AS INT) AS IDPADRE, CAST( UrlN.NUM_DOC AS [numeric](9, 0)) AS NUM_DOC,UrlN.Nombre,UrlN.URLPrincipal,UrlN.URLFinal,UrlN.URLCIEC,UrlN.URLFIEL,UrlN.Seccion,UrlN.Principal,CAST( ISNULL(UrlRN.idURLPadre,0) AS [numeric](9, 0)) as idURLPadre,CAST(0 AS BIT) AS Permiso");
             select.AppendLine("INTO #temp");
-            select.AppendLine("FROM URLNavegador UrlN");
+            select.AppendLine("FROM " + this.HeaderTableName + " UrlN");
             select.AppendLine("LEFT OUTER join URLRelacionNavegador UrlRN");
             select.AppendLine("ON UrlN.NUM_DOC = UrlRN.idUrl");
             select.AppendLine("WHERE UrlN.NUM_DOC > 0");
