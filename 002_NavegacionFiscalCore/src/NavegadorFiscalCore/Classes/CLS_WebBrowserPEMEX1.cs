@@ -549,14 +549,14 @@ namespace NavegadorFiscalCore.Classes
         }
         private bool isURLsame(string Urlbase, string UrltoValidate)
         {
-            // An empty allowed entry never matches. Otherwise Contains would accept every URL that
+            // An empty allowed entry never matches. Otherwise StartsWith would accept every URL that
             // has a query string.
             if (string.IsNullOrWhiteSpace(UrltoValidate))
                 return false;
-            // A URL with a query string matches when it merely contains the allowed address. For
+            // A URL with a query string matches when it begins with the allowed address. For
             // example, "/page?id=5" matches the allowed "/page". Without a query string, only an
             // exact match counts.
-            if (Urlbase.Contains("?") && Urlbase.Contains("=") && Urlbase.Contains(UrltoValidate))
+            if (Urlbase.Contains("?") && Urlbase.Contains("=") && Urlbase.StartsWith(UrltoValidate, StringComparison.Ordinal))
                 return true;
 
             if (Urlbase == UrltoValidate)
