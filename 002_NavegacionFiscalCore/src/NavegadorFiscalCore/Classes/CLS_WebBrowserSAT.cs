@@ -408,8 +408,8 @@ namespace NavegadorFiscalCore.Classes
                 IsLoginReset = false;
                 TimeLogin = DateTime.Now;
                 // For password-only entries the password comes from the general configuration,
-                // replacing the FIEL private-key password loaded in LoadData. An empty value
-                // aborts the entry.
+                // replacing the FIEL private-key password loaded in LoadData, which the other
+                // entries get back. An empty value aborts the entry.
                 if (URLNavegadorInfo.URLCIEC != "NO APLICA" && URLNavegadorInfo.URLFIEL == "NO APLICA")
                 {
                     Password = generalConfig?.ContrasenaSAT;
@@ -417,6 +417,10 @@ namespace NavegadorFiscalCore.Classes
                     {
                         throw new Exception("No fue posible obtener las Credenciales");
                     } 
+                }
+                else if (FielInfo != null)
+                {
+                    Password = FielInfo.ClavePrivada;
                 }
                 MessageToSplash("Por favor espere un momento...", "Enviando a la página seleccionada.");
                 HideWebBrowser.LoadUrl(URLNavegadorInfo.URLPrincipal);
@@ -451,8 +455,7 @@ namespace NavegadorFiscalCore.Classes
                         }
                         if (!ispermision)
                         {
-                            // Only one swap is tried per row. The UrlFinal swaps run only when
-                            // UrlPrincipal contains neither host prefix.
+                            // One UrlPrincipal swap and one UrlFinal swap are tried per row.
                             if (UrlPrincipal.Contains("https://wwwmatnp."))
                             {
                                 string UrlrandomBase = UrlPrincipal.Replace("https://wwwmatnp.", "https://wwwmat.");
@@ -463,7 +466,8 @@ namespace NavegadorFiscalCore.Classes
                                 string UrlrandomBase = UrlPrincipal.Replace("https://wwwmat.", "https://wwwmatnp.");
                                 ispermision = isURLsame(UrlBase, UrlrandomBase);
                                 if (ispermision) break;
-                            } else if (!string.IsNullOrWhiteSpace(UrlFinal) && UrlFinal.Contains("https://wwwmatnp."))
+                            }
+                            if (!string.IsNullOrWhiteSpace(UrlFinal) && UrlFinal.Contains("https://wwwmatnp."))
                             {
                                 string UrlrandomBase = UrlFinal.Replace("https://wwwmatnp.", "https://wwwmat.");
                                 ispermision = isURLsame(UrlBase, UrlrandomBase);
