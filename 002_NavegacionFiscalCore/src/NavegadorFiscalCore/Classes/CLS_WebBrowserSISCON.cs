@@ -424,6 +424,10 @@ namespace NavegadorFiscalCore.Classes
                         throw new Exception("No fue posible obtener las Credenciales");
                     }
                 }
+                else
+                {
+                    Password = FielInfo?.ClavePrivada;
+                }
 
                 // Carga la pagina a navegar
                 MessageToSplash("Por favor espere un momento...", "Enviando a la página seleccionada.");
