@@ -1067,7 +1067,7 @@ namespace NavegadorFiscalCore.Classes
                     // The certificate, key and password fields are present but the 'Ingresar'
                     // submit button is not. That marks a signing modal inside an open session, as
                     // opposed to the login form, which has that button.
-                    if (EvalPass != JSObject.Null && EvalKey != JSObject.Null && EvalCer != JSObject.Null && Evalsubmit == JSObject.Null && EvalPass != null && EvalKey != null && EvalCer != null)
+                    if (EvalPass != JSObject.Null && EvalKey != JSObject.Null && EvalCer != JSObject.Null && Evalsubmit == JSObject.Null && EvalPass != null && EvalKey != null && EvalCer != null && string.IsNullOrEmpty(Convert.ToString(EvalPass)))
                     {
                         // The timer is paused while step 7 fills the form. Otherwise the next tick
                         // could start a second fill before this one finishes, and it resumes
