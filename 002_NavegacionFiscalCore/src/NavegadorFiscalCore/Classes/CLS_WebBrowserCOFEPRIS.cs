@@ -152,9 +152,9 @@ namespace NavegadorFiscalCore.Classes
             try
             {
                 bool existURLPrincipal = false;
-                // Access is granted if the URL contains the urlprincipal or urlfinal value of any
+                // Access is granted if the URL begins with the urlprincipal or urlfinal value of any
                 // permitted row. A null or empty table denies access.
-                if (dtURLSPermitidas != null && dtURLSPermitidas.Rows.Count > 0 && dtURLSPermitidas.Rows.Cast<DataRow>().Where(row => (!string.IsNullOrWhiteSpace(row["urlprincipal"].ToString()) && URL.Contains(row["urlprincipal"].ToString())) || (!string.IsNullOrWhiteSpace(row["urlfinal"].ToString()) && URL.Contains(row["urlfinal"].ToString()))).ToList().Count > 0) { existURLPrincipal = true; }
+                if (dtURLSPermitidas != null && dtURLSPermitidas.Rows.Count > 0 && dtURLSPermitidas.Rows.Cast<DataRow>().Where(row => (!string.IsNullOrWhiteSpace(row["urlprincipal"].ToString()) && URL.StartsWith(row["urlprincipal"].ToString(), StringComparison.Ordinal)) || (!string.IsNullOrWhiteSpace(row["urlfinal"].ToString()) && URL.StartsWith(row["urlfinal"].ToString(), StringComparison.Ordinal))).ToList().Count > 0) { existURLPrincipal = true; }
                 // On denial, the splash is hidden and a message is shown. IsError then makes
                 // BaseWebView_UrlChanged return to URLPrincipal.
                 if (!existURLPrincipal) { ProcesoBitacora = "Acceso denegado"; ErrorMessageBitacora = "No tiene permisos"; CallBack.FireEvent(new CLS_BackgroundResponseInfo { StepCustom = "HIDESPLASH" }); CallBack.FireEvent(new CLS_BackgroundResponseInfo { StepCustom = "SHOWMESSAGE", MssgGral = $"No cuenta con los permisos necesarios para acceder a esta página" }); IsError = true; }

@@ -661,10 +661,10 @@ namespace NavegadorFiscalCore.Classes
                 if (string.IsNullOrWhiteSpace(UrltoValidate)) return false;
 
                 // A base URL with a query string and an equals sign matches any candidate it
-                // contains. Otherwise, only exact equality counts.
+                // begins with. Otherwise, only exact equality counts.
                 if (Urlbase.Contains("?"))
                 {
-                    if (Urlbase.Contains("=") && Urlbase.Contains(UrltoValidate))
+                    if (Urlbase.Contains("=") && Urlbase.StartsWith(UrltoValidate, StringComparison.Ordinal))
                     {
                         return true;
                     }

@@ -195,7 +195,7 @@ namespace NavegadorFiscalCore.Classes
         {
             if (string.IsNullOrWhiteSpace(UrltoValidate))
                 return false;
-            if (Urlbase.Contains("?") && Urlbase.Contains("=") && Urlbase.Contains(UrltoValidate))
+            if (Urlbase.Contains("?") && Urlbase.Contains("=") && Urlbase.StartsWith(UrltoValidate, StringComparison.Ordinal))
                 return true;
             return Urlbase == UrltoValidate;
         }

@@ -455,7 +455,7 @@ namespace NavegadorFiscalCore.Classes
             {
                 bool encontrado = false;
                 if (dtURLSPermitidas != null && dtURLSPermitidas.Rows.Count > 0)
-                    if (dtURLSPermitidas.Rows.Cast<DataRow>().Where(row => (!string.IsNullOrWhiteSpace(row["urlprincipal"].ToString()) && URL.Contains(row["urlprincipal"].ToString())) || (!string.IsNullOrWhiteSpace(row["urlfinal"].ToString()) && URL.Contains(row["urlfinal"].ToString()))).ToList().Count > 0)
+                    if (dtURLSPermitidas.Rows.Cast<DataRow>().Where(row => (!string.IsNullOrWhiteSpace(row["urlprincipal"].ToString()) && URL.StartsWith(row["urlprincipal"].ToString(), StringComparison.Ordinal)) || (!string.IsNullOrWhiteSpace(row["urlfinal"].ToString()) && URL.StartsWith(row["urlfinal"].ToString(), StringComparison.Ordinal))).ToList().Count > 0)
                     {
                         encontrado = true;
                     }

@@ -480,7 +480,7 @@ namespace NavegadorFiscalCore.Classes
             TimeLogin = DateTime.Now;
         }
         /// <summary>
-        /// Allows the URL if it contains the urlprincipal or urlfinal value of any allowed row. An
+        /// Allows the URL if it begins with the urlprincipal or urlfinal value of any allowed row. An
         /// empty column in a row grants nothing.
         /// </summary>
         public void CheckPermition(string URL)
@@ -488,7 +488,7 @@ namespace NavegadorFiscalCore.Classes
             try
             {
                 bool Permition = false;
-                if (dtURLSPermitidas != null && dtURLSPermitidas.Rows.Count > 0 && dtURLSPermitidas.Rows.Cast<DataRow>().Where(row => (!string.IsNullOrWhiteSpace(row["urlprincipal"].ToString()) && URL.Contains(row["urlprincipal"].ToString())) || (!string.IsNullOrWhiteSpace(row["urlfinal"].ToString()) && URL.Contains(row["urlfinal"].ToString()))).ToList().Count > 0)
+                if (dtURLSPermitidas != null && dtURLSPermitidas.Rows.Count > 0 && dtURLSPermitidas.Rows.Cast<DataRow>().Where(row => (!string.IsNullOrWhiteSpace(row["urlprincipal"].ToString()) && URL.StartsWith(row["urlprincipal"].ToString(), StringComparison.Ordinal)) || (!string.IsNullOrWhiteSpace(row["urlfinal"].ToString()) && URL.StartsWith(row["urlfinal"].ToString(), StringComparison.Ordinal))).ToList().Count > 0)
                 {
                     Permition = true;
                 }

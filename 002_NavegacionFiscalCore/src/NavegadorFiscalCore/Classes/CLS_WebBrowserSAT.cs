@@ -508,11 +508,11 @@ namespace NavegadorFiscalCore.Classes
 
         private bool isURLsame(string Urlbase, string UrltoValidate)
         {
-            // An empty allowed URL never matches. Without this, Contains("") would be true for
+            // An empty allowed URL never matches. Without this, StartsWith("") would be true for
             // every URL that has a query string.
             if (string.IsNullOrWhiteSpace(UrltoValidate))
                 return false;
-            if (Urlbase.Contains("?") && Urlbase.Contains("=") && Urlbase.Contains(UrltoValidate))
+            if (Urlbase.Contains("?") && Urlbase.Contains("=") && Urlbase.StartsWith(UrltoValidate, StringComparison.Ordinal))
                 return true;
             if (Urlbase == UrltoValidate)
                 return true;

@@ -435,7 +435,7 @@ namespace NavegadorFiscalCore.Classes
             TimeLogin = DateTime.Now;
         }
         /// <summary>
-        /// A URL is allowed when it contains the main or final URL of any permitted row. With no
+        /// A URL is allowed when it begins with the main or final URL of any permitted row. With no
         /// permitted rows, every URL is denied. A denial sets IsError, which BaseWebView_UrlChanged
         /// uses to return to the main page.
         /// </summary>
@@ -446,7 +446,7 @@ namespace NavegadorFiscalCore.Classes
                 bool Allow = false;
                 if (dtURLSPermitidas != null && dtURLSPermitidas.Rows.Count > 0)
                 {
-                    if (dtURLSPermitidas.Rows.Cast<DataRow>().Where(row => (!string.IsNullOrWhiteSpace(row["urlprincipal"].ToString()) && URL.Contains(row["urlprincipal"].ToString())) || (!string.IsNullOrWhiteSpace(row["urlfinal"].ToString()) && URL.Contains(row["urlfinal"].ToString()))).ToList().Count > 0)
+                    if (dtURLSPermitidas.Rows.Cast<DataRow>().Where(row => (!string.IsNullOrWhiteSpace(row["urlprincipal"].ToString()) && URL.StartsWith(row["urlprincipal"].ToString(), StringComparison.Ordinal)) || (!string.IsNullOrWhiteSpace(row["urlfinal"].ToString()) && URL.StartsWith(row["urlfinal"].ToString(), StringComparison.Ordinal))).ToList().Count > 0)
                     {
                         Allow = true;
                     }

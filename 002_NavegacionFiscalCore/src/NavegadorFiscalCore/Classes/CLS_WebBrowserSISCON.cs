@@ -563,7 +563,7 @@ namespace NavegadorFiscalCore.Classes
             // exact match.
             if (Urlbase.Contains("?") && Urlbase.Contains("="))
             {
-                if (Urlbase.Contains(UrltoValidate))
+                if (Urlbase.StartsWith(UrltoValidate, StringComparison.Ordinal))
                 {
                     return true;
                 }

@@ -410,10 +410,10 @@ namespace NavegadorFiscalCore.Classes
             {
                 return false;
             }
-            // URLs with a query string ('?' and '=') match when they contain the allowed URL, so
+            // URLs with a query string ('?' and '=') match when they begin with the allowed URL, so
             // ".../a.action?x=1" is permitted by ".../a.action". URLs without a query string must
             // be equal after lowercasing and trimming.
-            if (Urlbase.Contains("?") && Urlbase.Contains("=") && Urlbase.Contains(UrltoValidate))
+            if (Urlbase.Contains("?") && Urlbase.Contains("=") && Urlbase.StartsWith(UrltoValidate, StringComparison.Ordinal))
             {
                 return true;
             }
