@@ -323,7 +323,7 @@ namespace NavegadorFiscalCore.Classes
                     TimeLogin = DateTime.Now;
                     // The password is replaced with the general config password only for options
                     // that use CIEC and not FIEL. Otherwise the FIEL private key password loaded
-                    // in LoadData is kept.
+                    // in LoadData is put back.
                     if (URLNavegadorInfo.URLCIEC != "NO APLICA" && URLNavegadorInfo.URLFIEL == "NO APLICA")
                     {
                         Password = generalConfig?.ContrasenaSAT;
@@ -333,6 +333,10 @@ namespace NavegadorFiscalCore.Classes
                         {
                             throw new Exception("No fue posible obtener las Credenciales");
                         }
+                    }
+                    else if (FielInfo != null)
+                    {
+                        Password = FielInfo.ClavePrivada;
                     }
 
                     MessageToSplash("Por favor espere un momento...", "Enviando a la página seleccionada.");
