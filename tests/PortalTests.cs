@@ -46,10 +46,14 @@ namespace Tests
             imss.CheckPermition("https://idse.imss.gob.mx/imss/afiliacion");
             Assert.False(imss.IsError);
             Assert.Equal(6, imss.StepNumber);
+
+            // A page outside the grants that only carries the granted address in its query string.
+            imss.CheckPermition("https://idse.imss.gob.mx/imss/emision?regreso=https://idse.imss.gob.mx/imss/afiliacion");
+            Assert.True(imss.IsError);
         }
 
         [Fact]
-        public void CheckPermition_Substring_EmptyColumnGrantsNothing()
+        public void CheckPermition_UrlBeginningWithGrant_EmptyColumnGrantsNothing()
         {
             var cofepris = new CLS_WebBrowserCOFEPRIS(new EO.WebBrowser.WebView(), CallBack());
             cofepris.dtURLSPermitidas = Permitidas("https://www.gob.mx/cofepris/tramite", "");
@@ -60,6 +64,9 @@ namespace Tests
             cofepris.IsError = false;
             cofepris.CheckPermition("https://www.gob.mx/cofepris/tramite?id=1");
             Assert.False(cofepris.IsError);
+
+            cofepris.CheckPermition("https://otro.portal.mx/pagina?regreso=https://www.gob.mx/cofepris/tramite");
+            Assert.True(cofepris.IsError);
         }
 
         /// <summary>

@@ -119,6 +119,28 @@ namespace Tests
         }
 
         [Fact]
+        public void PermissionWizard_AnotherUserChosen_FirstUsersEmployerNumbersNotTicked()
+        {
+            TestProject.WithBooks();
+            int nrp = new CLS_CredencialesInfonavit_BAL().Save(new NavegacionFiscalCore.EntityObjecs.CLS_CredencialesInfonavit_Info { NumeroDeRegistro = "Y12", CorreoElectronico = "a@b.mx", Password = "x" });
+            new CLS_PermisosNavegadorInfonavit_BAL().Save(new CLS_PermisosNavegadorInfonavit_Info { Permiso = true, idNumRePatronal = nrp, idUsuario = 1 });
+            var form = new NavigationPermissionsForm();
+            Type wizard = typeof(NavigationPermissionsForm);
+            wizard.GetMethod("NavigationPermissionsForm_Load", Private).Invoke(form, new object[] { null, EventArgs.Empty });
+            var errors = Errors(form, "callBack");
+            var ticks = (NASA.CONSOFT.WinForms.Common.GridCheckMarksSelection)wizard.GetField("TempGridCheckMarksSelection", Private).GetValue(form);
+
+            // User 1 is chosen and the wizard goes forward; then back, user 2 is chosen and it goes forward again.
+            wizard.GetField("_IdUsuarioMinetra", Private).SetValue(form, 1);
+            wizard.GetMethod("LoadPermisosInfonavit", Private).Invoke(form, null);
+            Assert.Equal(1, ticks.SelectedCount);
+            wizard.GetField("_IdUsuarioMinetra", Private).SetValue(form, 2);
+            wizard.GetMethod("LoadPermisosInfonavit", Private).Invoke(form, null);
+            Assert.Equal(0, ticks.SelectedCount);
+            Assert.Empty(errors);
+        }
+
+        [Fact]
         public void Template_SavedWithStatus_RecipientListed_FoundByTheMail()
         {
             TestProject.WithBooks();
