@@ -458,24 +458,24 @@ namespace NavegadorFiscalCore.Classes
                             // One UrlPrincipal swap and one UrlFinal swap are tried per row.
                             if (UrlPrincipal.Contains("https://wwwmatnp."))
                             {
-                                string UrlrandomBase = UrlPrincipal.Replace("https://wwwmatnp.", "https://wwwmat.");
-                                ispermision = isURLsame(UrlBase, UrlrandomBase);
+                                string UrlHostAlterno = UrlPrincipal.Replace("https://wwwmatnp.", "https://wwwmat.");
+                                ispermision = isURLsame(UrlBase, UrlHostAlterno);
                                 if (ispermision) break;
                             } else if (UrlPrincipal.Contains("https://wwwmat."))
                             {
-                                string UrlrandomBase = UrlPrincipal.Replace("https://wwwmat.", "https://wwwmatnp.");
-                                ispermision = isURLsame(UrlBase, UrlrandomBase);
+                                string UrlHostAlterno = UrlPrincipal.Replace("https://wwwmat.", "https://wwwmatnp.");
+                                ispermision = isURLsame(UrlBase, UrlHostAlterno);
                                 if (ispermision) break;
                             }
                             if (!string.IsNullOrWhiteSpace(UrlFinal) && UrlFinal.Contains("https://wwwmatnp."))
                             {
-                                string UrlrandomBase = UrlFinal.Replace("https://wwwmatnp.", "https://wwwmat.");
-                                ispermision = isURLsame(UrlBase, UrlrandomBase);
+                                string UrlHostAlterno = UrlFinal.Replace("https://wwwmatnp.", "https://wwwmat.");
+                                ispermision = isURLsame(UrlBase, UrlHostAlterno);
                                 if (ispermision) break;
                             } else if (!string.IsNullOrWhiteSpace(UrlFinal) && UrlFinal.Contains("https://wwwmat."))
                             {
-                                string UrlrandomBase = UrlFinal.Replace("https://wwwmat.", "https://wwwmatnp.");
-                                ispermision = isURLsame(UrlBase, UrlrandomBase);
+                                string UrlHostAlterno = UrlFinal.Replace("https://wwwmat.", "https://wwwmatnp.");
+                                ispermision = isURLsame(UrlBase, UrlHostAlterno);
                                 if (ispermision) break;
                             }
                         }

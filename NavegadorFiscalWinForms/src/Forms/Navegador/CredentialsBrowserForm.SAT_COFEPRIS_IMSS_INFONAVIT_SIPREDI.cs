@@ -110,7 +110,7 @@ namespace NavegadorFiscalWinForms.Forms.Navegador
                 {
                     base.SetProgramMessage("Guardando Información");
 
-                    CLS_CredencialesInfonavit_BAL multipleInputsControl = new CLS_CredencialesInfonavit_BAL();
+                    CLS_CredencialesInfonavit_BAL credencialesBAL = new CLS_CredencialesInfonavit_BAL();
 
                     // With no stored configuration a new object is created. Otherwise the loaded
                     // generalConfig is overwritten in place, so this saves over the record read in
@@ -127,7 +127,7 @@ namespace NavegadorFiscalWinForms.Forms.Navegador
                     // Only the encrypted text is stored. LoadConfiguration reverses it with
                     // AES256_Decrypt, so both sides must use the same CLS_Encryption pair.
                     generalConfig.Password = CLS_Encryption.AES256_Encrypt(this.ContraseñatextEdit.EditValue.ToString());
-                    multipleInputsControl.Save(generalConfig);
+                    credencialesBAL.Save(generalConfig);
 
                     MessageBox.Show("Configuración actualizada.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     this.Close();
@@ -167,18 +167,18 @@ namespace NavegadorFiscalWinForms.Forms.Navegador
 
         private void ebtnCertificateFile_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
-            string reportName = CLS_FileAccess.PerformOpenFileDialog("Cargar archivos", "Archivo cer (*.cer)|*.cer", ".cer");
+            string fileName = CLS_FileAccess.PerformOpenFileDialog("Cargar archivos", "Archivo cer (*.cer)|*.cer", ".cer");
 
-            if (reportName != null && reportName.Length > 0)
-                this.ebtnCertificateFile.Text = reportName;
+            if (fileName != null && fileName.Length > 0)
+                this.ebtnCertificateFile.Text = fileName;
         }
 
         private void ebtnKeyFile_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
-            string reportName = CLS_FileAccess.PerformOpenFileDialog("Cargar archivos", "Archivo key (*.key)|*.key", ".key");
+            string fileName = CLS_FileAccess.PerformOpenFileDialog("Cargar archivos", "Archivo key (*.key)|*.key", ".key");
 
-            if (reportName != null && reportName.Length > 0)
-                this.ebtnKeyFile.Text = reportName;
+            if (fileName != null && fileName.Length > 0)
+                this.ebtnKeyFile.Text = fileName;
         }
 
         private void AgregarsimpleButton_Click(object sender, EventArgs e)
@@ -261,20 +261,20 @@ namespace NavegadorFiscalWinForms.Forms.Navegador
 
         private void CertificatePFXbuttonEdit_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
-            string reportName = "";
+            string fileName = "";
             // The file filter follows the login type: PFX asks for a .pfx and CERKEY asks
-            // for a .cer. For any other type no dialog opens and reportName stays empty, so the
+            // for a .cer. For any other type no dialog opens and fileName stays empty, so the
             // editor keeps its text.
             if (TipoLogeoImss == CLS_CredencialesInfonavit_Info.TipoLogeoImss.PFX)
             {
-                reportName = CLS_FileAccess.PerformOpenFileDialog("Cargar archivos", "Archivo cer (*.pfx)|*.pfx", ".pfx");
+                fileName = CLS_FileAccess.PerformOpenFileDialog("Cargar archivos", "Archivo cer (*.pfx)|*.pfx", ".pfx");
             }
             else if(TipoLogeoImss == CLS_CredencialesInfonavit_Info.TipoLogeoImss.CERKEY)
             {
-                reportName = CLS_FileAccess.PerformOpenFileDialog("Cargar archivos", "Archivo cer (*.cer)|*.cer", ".cer");
+                fileName = CLS_FileAccess.PerformOpenFileDialog("Cargar archivos", "Archivo cer (*.cer)|*.cer", ".cer");
             }
-            if (!string.IsNullOrWhiteSpace(reportName) && reportName.Length > 0)
-                CertificatePFXbuttonEdit.Text = reportName;
+            if (!string.IsNullOrWhiteSpace(fileName) && fileName.Length > 0)
+                CertificatePFXbuttonEdit.Text = fileName;
         }
 
         private void chkHide_CheckedChanged(object sender, EventArgs e)
@@ -298,10 +298,10 @@ namespace NavegadorFiscalWinForms.Forms.Navegador
 
         private void KeybuttonEdit_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
-            string reportName = CLS_FileAccess.PerformOpenFileDialog("Cargar archivos", "Archivo key (*.key)|*.key", ".key");
+            string fileName = CLS_FileAccess.PerformOpenFileDialog("Cargar archivos", "Archivo key (*.key)|*.key", ".key");
 
-            if (!string.IsNullOrWhiteSpace(reportName) && reportName.Length > 0)
-                KeybuttonEdit.Text = reportName;
+            if (!string.IsNullOrWhiteSpace(fileName) && fileName.Length > 0)
+                KeybuttonEdit.Text = fileName;
         }
         #endregion
 
@@ -314,9 +314,9 @@ namespace NavegadorFiscalWinForms.Forms.Navegador
         {
             try
             {
-                NavegacionFiscalCore.BusinessLayer.CLS_CredencialesInfonavit_BAL multipleInputsControl = new NavegacionFiscalCore.BusinessLayer.CLS_CredencialesInfonavit_BAL();
+                NavegacionFiscalCore.BusinessLayer.CLS_CredencialesInfonavit_BAL credencialesBAL = new NavegacionFiscalCore.BusinessLayer.CLS_CredencialesInfonavit_BAL();
 
-                generalConfig = multipleInputsControl.GetConfiguracionGeneral();
+                generalConfig = credencialesBAL.GetConfiguracionGeneral();
                 if (generalConfig != null)
                 {
                     NRegistroPatronltextEdit.Text = generalConfig.NumeroDeRegistro;
@@ -332,7 +332,7 @@ namespace NavegadorFiscalWinForms.Forms.Navegador
 
                 // An empty or null table leaves the grid unbound rather than showing an empty
                 // source.
-                System.Data.DataTable dt = multipleInputsControl.getCredInfonavit();
+                System.Data.DataTable dt = credencialesBAL.getCredInfonavit();
                 if (dt != null && dt.Rows.Count > 0)
                 {
                     this.gridControlCredInfonavit.DataSource = dt;
@@ -390,7 +390,7 @@ namespace NavegadorFiscalWinForms.Forms.Navegador
             {
                 if (this.gridViewCredInfonavit.RowCount > 0)
                 {
-                    CLS_CredencialesInfonavit_BAL multipleInputsControl = new CLS_CredencialesInfonavit_BAL();
+                    CLS_CredencialesInfonavit_BAL credencialesBAL = new CLS_CredencialesInfonavit_BAL();
 
                     // Negative row handles mean no data row is focused, so nothing is deleted.
                     // Only a real data row yields a registration number and e-mail to pass to
@@ -410,7 +410,7 @@ namespace NavegadorFiscalWinForms.Forms.Navegador
                             // The row leaves the grid only when the store reports at least one
                             // deleted record. A zero result leaves the grid unchanged, so it still
                             // mirrors the stored data.
-                            if (multipleInputsControl.Delete(SPRegistroPatronal, email) > 0)
+                            if (credencialesBAL.Delete(SPRegistroPatronal, email) > 0)
                             {
                                 this.gridViewCredInfonavit.DeleteRow(ifocusedRowHandle);
                                 MessageBox.Show("Registro patronal [" + SPRegistroPatronal + "] eliminado.", "Información", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -445,7 +445,7 @@ namespace NavegadorFiscalWinForms.Forms.Navegador
                 {
                     base.SetProgramMessage("Guardando credenciales");
 
-                    CLS_CredencialesInfonavit_BAL multipleInputsControl = new CLS_CredencialesInfonavit_BAL();
+                    CLS_CredencialesInfonavit_BAL credencialesBAL = new CLS_CredencialesInfonavit_BAL();
                     // A new entity is built on every accept, separate from generalConfig, so
                     // adding a grid entry does not touch the record loaded into the form. Values
                     // are trimmed before saving.
@@ -454,13 +454,13 @@ namespace NavegadorFiscalWinForms.Forms.Navegador
                     credencial.CorreoElectronico = this.CorreoElectronicotextEdit.EditValue.ToString().Trim();
                     credencial.TipoLoginIMSS = this.TipocomboBoxEdit.SelectedIndex;
                     credencial.Password = CLS_Encryption.AES256_Encrypt(this.ContraseñatextEdit.EditValue.ToString().Trim());
-                    multipleInputsControl.Save(credencial);
+                    credencialesBAL.Save(credencial);
 
                     base.SetProgramMessage("");
 
                     // The grid is rebound only when the reload returns rows. A null or empty
                     // result keeps the previous DataSource.
-                    System.Data.DataTable dt = multipleInputsControl.getCredInfonavit();
+                    System.Data.DataTable dt = credencialesBAL.getCredInfonavit();
                     if (dt != null && dt.Rows.Count > 0)
                     {
                         this.gridControlCredInfonavit.DataSource = dt;
@@ -503,17 +503,17 @@ namespace NavegadorFiscalWinForms.Forms.Navegador
         {
             try
             {
-                CLS_CredencialesSIPREDI_BAL multipleInputsControlSipredi = new CLS_CredencialesSIPREDI_BAL();
+                CLS_CredencialesSIPREDI_BAL credencialesBAL = new CLS_CredencialesSIPREDI_BAL();
 
                 // A null result leaves the user and password editors as they are. The grid is
                 // filled separately from the stored table.
-                this.generalConfigSipre = multipleInputsControlSipredi.GetConfiguracionGeneral();
+                this.generalConfigSipre = credencialesBAL.GetConfiguracionGeneral();
                 if (generalConfigSipre != null)
                 {
                     this.UserSipreTextEdit.Text = generalConfigSipre.User;
                     this.PassSipreTextEdit.Text = CLS_Encryption.AES256_Decrypt(generalConfigSipre.Password);
                 }
-                System.Data.DataTable dt = multipleInputsControlSipredi.getCredSIPREDI();
+                System.Data.DataTable dt = credencialesBAL.getCredSIPREDI();
                 if (dt != null && dt.Rows.Count > 0)
                 {
                     this.CredSipregridControl.DataSource = dt;
@@ -554,18 +554,18 @@ namespace NavegadorFiscalWinForms.Forms.Navegador
                 {
                     base.SetProgramMessage("Guardando credenciales");
 
-                    CLS_CredencialesSIPREDI_BAL multipleInputsControl = new CLS_CredencialesSIPREDI_BAL();
+                    CLS_CredencialesSIPREDI_BAL credencialesBAL = new CLS_CredencialesSIPREDI_BAL();
                     NavegacionFiscalCore.EntityObjects.CLS_CredencialesSIPREDI_info credencial = new NavegacionFiscalCore.EntityObjects.CLS_CredencialesSIPREDI_info();
                     credencial.User = this.UserSipreTextEdit.EditValue.ToString().Trim();
                     // The login type is taken from the IMSS combo on this form and saved with the
                     // SIPREDI user.
                     credencial.TipoLoginIMSS = this.TipocomboBoxEdit.SelectedIndex;
                     credencial.Password = CLS_Encryption.AES256_Encrypt(this.PassSipreTextEdit.EditValue.ToString().Trim());
-                    multipleInputsControl.Save(credencial);
+                    credencialesBAL.Save(credencial);
 
                     base.SetProgramMessage("");
 
-                    System.Data.DataTable dt = multipleInputsControl.getCredSIPREDI();
+                    System.Data.DataTable dt = credencialesBAL.getCredSIPREDI();
                     // As with INFONAVIT, an empty reload keeps the grid's previous data.
                     if (dt != null && dt.Rows.Count > 0)
                     {
@@ -617,7 +617,7 @@ namespace NavegadorFiscalWinForms.Forms.Navegador
             {
                 if (this.CredSipregridView.RowCount > 0)
                 {
-                    CLS_CredencialesSIPREDI_BAL multipleInputsControlSipredi = new CLS_CredencialesSIPREDI_BAL();
+                    CLS_CredencialesSIPREDI_BAL credencialesBAL = new CLS_CredencialesSIPREDI_BAL();
 
                     int ifocusedRowHandle = this.CredSipregridView.FocusedRowHandle;
                     if (ifocusedRowHandle >= 0)
@@ -632,7 +632,7 @@ namespace NavegadorFiscalWinForms.Forms.Navegador
                         {
                             // As with the INFONAVIT grid, the row is removed only after the store
                             // confirms a deletion, so a failed delete keeps the user listed.
-                            if (multipleInputsControlSipredi.Delete(UserSipre) > 0)
+                            if (credencialesBAL.Delete(UserSipre) > 0)
                             {
                                 this.CredSipregridView.DeleteRow(ifocusedRowHandle);
                                 MessageBox.Show("Usuario: [" + UserSipre + "] eliminado.", "Información", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -671,17 +671,17 @@ namespace NavegadorFiscalWinForms.Forms.Navegador
         {
             try
             {
-                NavegacionFiscalCore.BusinessLayer.CLS_CredencialesPROCURA_BAL multipleInputsControlProcura = new NavegacionFiscalCore.BusinessLayer.CLS_CredencialesPROCURA_BAL();
+                NavegacionFiscalCore.BusinessLayer.CLS_CredencialesPROCURA_BAL credencialesBAL = new NavegacionFiscalCore.BusinessLayer.CLS_CredencialesPROCURA_BAL();
 
                 // Same pattern as SIPREDI: the stored password is decrypted for display, and the
                 // grid is bound only when rows exist.
-                this.generalConfigPROCU = multipleInputsControlProcura.GetConfiguracionGeneral();
+                this.generalConfigPROCU = credencialesBAL.GetConfiguracionGeneral();
                 if (generalConfigPROCU != null)
                 {
                     this.UserProcuTextEdit.Text = generalConfigPROCU.User;
                     this.PassProcuTextEdit.Text = CLS_Encryption.AES256_Decrypt(generalConfigPROCU.Password);
                 }
-                System.Data.DataTable dt = multipleInputsControlProcura.getCredPROCURA();
+                System.Data.DataTable dt = credencialesBAL.getCredPROCURA();
                 if (dt != null && dt.Rows.Count > 0)
                 {
                     this.ProcuGridControl.DataSource = dt;
