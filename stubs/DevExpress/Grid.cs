@@ -145,20 +145,15 @@ namespace DevExpress.XtraGrid.Views.Grid
             int f = FocusedRowHandle;
             return f >= 0 && f < rows.Count ? new[] { f } : new int[0];
         }
-        /// <summary>Marks a row as selected (the check column in check mode); used by the row-selector helpers.</summary>
-        public void SelectRow(int rowHandle)
+        /// <summary>Marks a row as selected, or unmarks it (the check column in check mode); used by the row-selector helpers.</summary>
+        public void SelectRow(int rowHandle) => SetSelected(rowHandle, true);
+        public void UnselectRow(int rowHandle) => SetSelected(rowHandle, false);
+        private void SetSelected(int rowHandle, bool selected)
         {
             var row = GetRow(rowHandle);
             if (row == null) return;
-            if (CheckMode) { marked.Add(Key(row)); ShowMarks(); }
-            else if (Grid != null && rowHandle < Grid.Rows.Count) Grid.Rows[rowHandle].Selected = true;
-        }
-        public void UnselectRow(int rowHandle)
-        {
-            var row = GetRow(rowHandle);
-            if (row == null) return;
-            if (CheckMode) { marked.Remove(Key(row)); ShowMarks(); }
-            else if (Grid != null && rowHandle < Grid.Rows.Count) Grid.Rows[rowHandle].Selected = false;
+            if (CheckMode) { if (selected) marked.Add(Key(row)); else marked.Remove(Key(row)); ShowMarks(); }
+            else if (Grid != null && rowHandle < Grid.Rows.Count) Grid.Rows[rowHandle].Selected = selected;
         }
         public void ClearSelection() { marked.Clear(); ShowMarks(); Grid?.ClearSelection(); }
         public GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
