@@ -57,6 +57,10 @@ namespace Tests
             Assert.Same(response, execute.ExecuteOption("1", "robot secreto TEST", dir));
             response = (CLS_ServerZeroClient.Response)execute.ExecuteOption("1", "robot otra TEST", dir);
             Assert.Equal("El usuario especificado no existe, favor de verificar los datos.", response.Description);
+
+            // A document run that failed is not reported again by the next run on the same instance.
+            Assert.Contains("No se recuperaron", Assert.ThrowsAny<Exception>(() => execute.RunProcess(execute.RequestDocument, null)).Message);
+            execute.RunProcess(_ => { }, new List<string>());
         }
 
         [Fact]

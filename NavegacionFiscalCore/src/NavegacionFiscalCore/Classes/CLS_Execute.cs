@@ -344,6 +344,8 @@ namespace NavegacionFiscalCore.Classes
         {
             try
             {
+                // Cleared first, so an error from an earlier run on this instance is not reported again.
+                this.ErrorMessage = string.Empty;
                 Thread _thread = new Thread(Process);
                 _thread.Name = "Descarga documentos SAT";
                 // The worker runs in an STA apartment, which COM-based components generally need.
@@ -453,8 +455,7 @@ namespace NavegacionFiscalCore.Classes
             }
             catch (Exception ex)
             {
-                // This message is read by RunProcess after the join. The field is never cleared,
-                // so on a reused instance an earlier error makes later runs fail too.
+                // This message is read by RunProcess after the join.
                 ErrorMessage = $"RequestOpinion: {ex.Message}";
             }
         }
