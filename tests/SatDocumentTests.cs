@@ -95,6 +95,21 @@ namespace Tests
             Assert.StartsWith("11:", feedBack.Last.Description);
         }
 
+        [Fact]
+        public void OpinionDownload_NoFolderGiven_GoesOnToThePortalPage()
+        {
+            GLOBAL.gUsuario = new NASA.PROCNASA.Classes.CLS_USUARIO { Login = "prueba" };
+            var document = new NavegacionFiscalCore.BusinessLayer.Classes.CLS_SATDocument { CurrentProcess = CLS_Enums_Info.DocumentSAT.Opinion_de_Cumplimiento_de_obligaciones_Fiscales, FullPath = "", RFC = "XAXX010101000" };
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            document.GetType().GetField("webView", flags).SetValue(document, new EO.WebBrowser.WebView { Url = "https://gsc.siat.sat.gob.mx/PTSC/RFC/COBReporteOpinionR32dLoginRFC/errorAcceso.xhtml" });
+            document.GetType().GetMethod("AttachEvents", flags).Invoke(document, null);
+
+            // The file goes under the Temp folder, so the run gets past the folder to the SAT page, which here refuses access.
+            var download = document.GetType().GetMethod("DownloadOpinionCumplimiento", flags);
+            Exception error = Assert.Throws<System.Reflection.TargetInvocationException>(() => download.Invoke(document, null)).InnerException;
+            Assert.Equal("PerformDownload: Acceso denegado", error.Message);
+        }
+
         /// <summary>Sends the Opinión through CLS_DownloadFile_BAL to a one-message SMTP listener and returns what it received.</summary>
         private static string SendOpinion(string pdf, CLS_Enums_Info.DeleteDocument delete)
         {

@@ -1012,10 +1012,10 @@ namespace NavegacionFiscalCore.BusinessLayer.Classes
         {
             try
             {
-                // FullPath must be non-empty here. The file path from AttachEvents may still point
-                // under the Temp folder when FullPath was empty.
-                if (!Directory.Exists(this.FullPath))
-                    Directory.CreateDirectory(this.FullPath);
+                // The folder of the file path from AttachEvents, which is under the Temp folder
+                // when FullPath is empty.
+                if (!Directory.Exists(Path.GetDirectoryName(_fileFullPath)))
+                    Directory.CreateDirectory(Path.GetDirectoryName(_fileFullPath));
 
 
                 int currentTimeOut = 0;
@@ -1107,8 +1107,8 @@ namespace NavegacionFiscalCore.BusinessLayer.Classes
             {
                 string documentlink = string.Empty;
 
-                if (!Directory.Exists(this.FullPath))
-                    Directory.CreateDirectory(this.FullPath);
+                if (!Directory.Exists(Path.GetDirectoryName(_fileFullPath)))
+                    Directory.CreateDirectory(Path.GetDirectoryName(_fileFullPath));
 
                 SendFeedBackToServerZero("15: Recuperando Opinion Cumplimiento.");
                 if (callback != null)
