@@ -734,13 +734,13 @@ namespace NavegadorFiscalCore.Classes
                         {
                             var errorDneRFC = HideWebBrowser.EvalScript("document.querySelectorAll('#Dexiste').item(0).innerText").ToString();
                             var errorDneIDC = HideWebBrowser.EvalScript("document.querySelectorAll('#Dexiste').item(1).innerText").ToString();
-                            var errorDneCaptcha = Convert.ToBoolean(HideWebBrowser.EvalScript("document.getElementById('captcha').value").ToString());
+                            var errorDneCaptcha = bool.TryParse(HideWebBrowser.EvalScript("document.getElementById('captcha').value").ToString(), out bool captchaTrue) && captchaTrue;
                             var errorDneIDCIncorrecto = HideWebBrowser.EvalScript("document.querySelector('#loginFieldComponent > div:nth-child(8) > div > div.row.pb-5 > div.col-md-8 > div > div > form > div > div.form-group.row.pt-3 > div:nth-child(3) > div').innerText").ToString();
                             var errorLength = HideWebBrowser.EvalScript("document.querySelector('#loginFieldComponent > div:nth-child(8) > div > div.row.pb-5 > div.col-md-8 > div > div > form > div > div:nth-child(4) > div:nth-child(1) > div > div').innerText").ToString();
                             var errorDneIDCMached = HideWebBrowser.EvalScript("document.querySelector('#loginFieldComponent > div:nth-child(8) > div > div.row.pb-5 > div.col-md-8 > div > div > form > div > div.form-group.row.pt-3 > div:nth-child(3) > div').innerText").ToString();
                             // The method reports a credential error, closes the splash and returns
                             // true when any of the collected messages is non-blank or the captcha
-                            // value converts to true.
+                            // value reads "true"; typed or empty captcha text is no error.
                             if (
                                 (!String.IsNullOrWhiteSpace(errorDneRFC) ||
                                 !String.IsNullOrWhiteSpace(errorDneIDC) ||
