@@ -266,6 +266,10 @@ namespace NavegadorFiscalWinForms.Forms.Navegador
         }
         private void FiscalBrowserForm_FormClosed(object sender, FormClosedEventArgs e)
         {
+            // CreateWebView turned web security off for every view the engine creates; it goes back
+            // on for the views created after this browser.
+            if (Browser == TypeBrowser.FUNCIONPUBLICA)
+                EO.WebEngine.EngineOptions.Default.SetDefaultWebViewOptions(new EO.WebEngine.WebViewOptions { AllowJavaScript = true, EnableWebSecurity = true });
             WebViewBase.Close();
         }
         private void BaseWebView_NewWindow(object sender, NewWindowEventArgs e)
