@@ -101,7 +101,7 @@ namespace Tests
             GLOBAL.gUsuario = new NASA.PROCNASA.Classes.CLS_USUARIO { Login = "prueba" };
             var document = new NavegacionFiscalCore.BusinessLayer.Classes.CLS_SATDocument { CurrentProcess = CLS_Enums_Info.DocumentSAT.Opinion_de_Cumplimiento_de_obligaciones_Fiscales, FullPath = "", RFC = "XAXX010101000" };
             var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
-            document.GetType().GetField("webView", flags).SetValue(document, new EO.WebBrowser.WebView { Url = "https://gsc.siat.sat.gob.mx/PTSC/RFC/COBReporteOpinionR32dLoginRFC/errorAcceso.xhtml" });
+            document.GetType().GetField("webView", flags).SetValue(document, new EO.WebBrowser.WebView { Url = NavegacionFiscalCore.BusinessLayer.Classes.CLS_SATDocument.LinksOpinionCumplimiento.ErrorPage });
             document.GetType().GetMethod("AttachEvents", flags).Invoke(document, null);
 
             // The file goes under the Temp folder, so the run gets past the folder to the SAT page, which here refuses access.
